@@ -1,0 +1,517 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Text;
+using System.Windows.Forms;
+
+public sealed class ColumnFilterForm : BaseForm
+{
+    /// <summary>
+    /// Created on first use by designer components; stays null when none are added.
+    /// </summary>
+    private IContainer components = (IContainer)null;
+    private GroupBox gbValueLogic;
+    private DateComboBox cmbText;
+    private DateComboBox cmbText2;
+    private RadioButton rbCharYes;
+    private RadioButton rbCharNo;
+    private RadioButton rbCharValue;
+    private RadioButton rbCharExpression;
+    private StyledTextBox txtText;
+    private StyledTextBox txtDate;
+    private StyledTextBox txtBool;
+    private StyledTextBox txtDateExpression;
+    private StyledTextBox txtBoolExpression;
+    private StyledTextBox txtTextExpression;
+    private PlainButton btnCancel;
+    private PlainButton btnOK;
+    private RadioButton rbTextYes;
+    private DataGridView dgvHeader;
+    private DataGridViewColumn dgvColumn;
+    /// <summary>
+    /// False until OK is pressed, so closing by Escape, Cancel or the window box leaves the dialog
+    /// unapplied.
+    /// </summary>
+    private bool IsOK;
+    private DataTable HeaderDataTable;
+    /// <summary>
+    /// -1 means the column kind is not yet computed; ucCmbChanged overwrites it.
+    /// </summary>
+    private int _cmbSelectedItem = -1;
+
+    /// <summary>
+    /// The grid must be bound before the column, because the column kind is read from the grid's
+    /// data source.
+    /// </summary>
+    public ColumnFilterForm(DataGridView dv, DataGridViewColumn dc)
+    {
+        this.InitializeComponent();
+        this.BindGrid(dv, dc);
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && this.components != null)
+            this.components.Dispose();
+        base.Dispose(disposing);
+    }
+
+    private void InitializeComponent()
+    {
+        ComponentResourceManager resources = new ComponentResourceManager(typeof(ColumnFilterForm));
+        this.gbValueLogic = new GroupBox();
+        this.rbTextYes = new RadioButton();
+        this.rbCharNo = new RadioButton();
+        this.cmbText = new DateComboBox();
+        this.cmbText2 = new DateComboBox();
+        this.rbCharYes = new RadioButton();
+        this.rbCharValue = new RadioButton();
+        this.rbCharExpression = new RadioButton();
+        this.txtBool = new StyledTextBox();
+        this.txtText = new StyledTextBox();
+        this.txtDate = new StyledTextBox();
+        this.txtBoolExpression = new StyledTextBox();
+        this.txtTextExpression = new StyledTextBox();
+        this.txtDateExpression = new StyledTextBox();
+        this.btnCancel = new PlainButton();
+        this.btnOK = new PlainButton();
+        this.gbValueLogic.SuspendLayout();
+        this.SuspendLayout();
+        this.gbValueLogic.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+        this.gbValueLogic.Controls.Add((Control)this.rbTextYes);
+        this.gbValueLogic.Controls.Add((Control)this.rbCharNo);
+        this.gbValueLogic.Font = new Font(StringResolver.GetString(-1066139111), 8.25f);
+        this.gbValueLogic.Location = new Point(13, 5);
+        this.gbValueLogic.Name = StringResolver.GetString(-1066127869);
+        this.gbValueLogic.Size = new Size(430, 62);
+        this.gbValueLogic.TabIndex = 0;
+        this.gbValueLogic.TabStop = false;
+        this.gbValueLogic.Text = StringResolver.GetString(-1066129071);
+        this.rbTextYes.AutoSize = true;
+        this.rbTextYes.Font = new Font(StringResolver.GetString(-1066139111), 8.25f);
+        this.rbTextYes.Location = new Point(16, 37);
+        this.rbTextYes.Name = StringResolver.GetString(-1066127825);
+        this.rbTextYes.Size = new Size(112, 18);
+        this.rbTextYes.TabIndex = 1;
+        this.rbTextYes.Text = StringResolver.GetString(-1066127408);
+        this.rbTextYes.UseVisualStyleBackColor = true;
+        this.rbCharNo.Checked = true;
+        this.rbCharNo.AutoSize = true;
+        this.rbCharNo.Font = new Font(StringResolver.GetString(-1066139111), 8.25f);
+        this.rbCharNo.Location = new Point(16, 18);
+        this.rbCharNo.Name = StringResolver.GetString(-1066127377);
+        this.rbCharNo.Size = new Size(112, 18);
+        this.rbCharNo.TabIndex = 0;
+        this.rbCharNo.TabStop = true;
+        this.rbCharNo.Text = StringResolver.GetString(-1066127465);
+        this.rbCharNo.UseVisualStyleBackColor = true;
+        this.cmbText.AllowDrop = true;
+        this.cmbText.DropDownStyle = ComboBoxStyle.DropDownList;
+        this.cmbText.Font = new Font(StringResolver.GetString(-1066139111), 8.25f);
+        ComboBox.ObjectCollection items = this.cmbText.Items;
+        object[] values = new object[8];
+        values[0] = (object)StringResolver.GetString(-1066127450);
+        values[1] = (object)StringResolver.GetString(-1066127543);
+        values[2] = (object)StringResolver.GetString(-1066127495);
+        values[3] = (object)StringResolver.GetString(-1066127590);
+        values[4] = (object)StringResolver.GetString(-1066127575);
+        values[5] = (object)StringResolver.GetString(-1066128182);
+        values[6] = (object)StringResolver.GetString(-1066128231);
+        values[7] = (object)StringResolver.GetString(-1066128256);
+        items.AddRange(values);
+        this.cmbText.Location = new Point(12, 86);
+        this.cmbText.Name = StringResolver.GetString(-1066128219);
+        this.cmbText.Size = new Size(157, 22);
+        this.cmbText.TabIndex = 1;
+        this.cmbText2.DropDownStyle = ComboBoxStyle.DropDownList;
+        this.cmbText2.Font = new Font(StringResolver.GetString(-1066139111), 8.25f);
+        ComboBox.ObjectCollection items2 = this.cmbText2.Items;
+        object[] values2 = new object[8];
+        values2[0] = (object)StringResolver.GetString(-1066127450);
+        values2[1] = (object)StringResolver.GetString(-1066127543);
+        values2[2] = (object)StringResolver.GetString(-1066127495);
+        values2[3] = (object)StringResolver.GetString(-1066127590);
+        values2[4] = (object)StringResolver.GetString(-1066127575);
+        values2[5] = (object)StringResolver.GetString(-1066128182);
+        values2[6] = (object)StringResolver.GetString(-1066128231);
+        values2[7] = (object)StringResolver.GetString(-1066128256);
+        items2.AddRange(values2);
+        this.cmbText2.Location = new Point(12, 158);
+        this.cmbText2.Name = StringResolver.GetString(-1066128318);
+        this.cmbText2.Size = new Size(157, 22);
+        this.cmbText2.TabIndex = 8;
+        this.rbCharYes.AutoSize = true;
+        this.rbCharYes.Font = new Font(StringResolver.GetString(-1066139111), 8.25f);
+        this.rbCharYes.Location = new Point(104, 125);
+        this.rbCharYes.Name = StringResolver.GetString(-1066128280);
+        this.rbCharYes.Size = new Size(39, 18);
+        this.rbCharYes.TabIndex = 6;
+        this.rbCharYes.Text = StringResolver.GetString(-1066128358);
+        this.rbCharYes.UseVisualStyleBackColor = true;
+        this.rbCharValue.AutoSize = true;
+        this.rbCharValue.Font = new Font(StringResolver.GetString(-1066139111), 8.25f);
+        this.rbCharValue.Location = new Point(185, 125);
+        this.rbCharValue.Name = StringResolver.GetString(-1066128365);
+        this.rbCharValue.Size = new Size(50, 18);
+        this.rbCharValue.TabIndex = 7;
+        this.rbCharValue.Text = StringResolver.GetString(-1066128372);
+        this.rbCharValue.UseVisualStyleBackColor = true;
+        this.txtBool.Font = new Font(StringResolver.GetString(-1066139111), 8.25f);
+        this.txtBool.Location = new Point(175, 86);
+        this.txtBool.Name = StringResolver.GetString(-1066128321);
+        this.txtBool.Size = new Size(265, 20);
+        this.txtBool.TabIndex = 4;
+        this.txtText.Font = new Font(StringResolver.GetString(-1066139111), 8.25f);
+        this.txtText.Location = new Point(175, 86);
+        this.txtText.Name = StringResolver.GetString(-1066128351);
+        this.txtText.Size = new Size(265, 20);
+        this.txtText.TabIndex = 2;
+        this.txtText.Text = StringResolver.GetString(-1066127925);
+        this.txtText.TextAlign = HorizontalAlignment.Right;
+        this.txtDate.Font = new Font(StringResolver.GetString(-1066139111), 8.25f);
+        this.txtDate.Location = new Point(175, 86);
+        this.txtDate.Name = StringResolver.GetString(-1066127930);
+        this.txtDate.Size = new Size(265, 20);
+        this.txtDate.TabIndex = 3;
+        this.txtBoolExpression.Font = new Font(StringResolver.GetString(-1066139111), 8.25f);
+        this.txtBoolExpression.Location = new Point(175, 158);
+        this.txtBoolExpression.Name = StringResolver.GetString(-1066127896);
+        this.txtBoolExpression.Size = new Size(265, 20);
+        this.txtBoolExpression.TabIndex = 11;
+        this.txtTextExpression.Font = new Font(StringResolver.GetString(-1066139111), 8.25f);
+        this.txtTextExpression.Location = new Point(175, 158);
+        this.txtTextExpression.Name = StringResolver.GetString(-1066127981);
+        this.txtTextExpression.Size = new Size(265, 20);
+        this.txtTextExpression.TabIndex = 9;
+        this.txtTextExpression.Text = StringResolver.GetString(-1066127925);
+        this.txtTextExpression.TextAlign = HorizontalAlignment.Right;
+        this.txtDateExpression.Font = new Font(StringResolver.GetString(-1066139111), 8.25f);
+        this.txtDateExpression.Location = new Point(175, 158);
+        this.txtDateExpression.Name = StringResolver.GetString(-1066127942);
+        this.txtDateExpression.Size = new Size(265, 20);
+        this.txtDateExpression.TabIndex = 10;
+        this.btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+        this.btnCancel.DialogResult = DialogResult.Cancel;
+        this.btnCancel.Font = new Font(StringResolver.GetString(-1066139111), 8.25f);
+        this.btnCancel.Location = new Point(346, 191);
+        this.btnCancel.Name = StringResolver.GetString(-1066137825);
+        this.btnCancel.Size = new Size(94, 23);
+        this.btnCancel.TabIndex = 13;
+        this.btnCancel.Text = StringResolver.GetString(-1066138880);
+        this.btnCancel.UseVisualStyleBackColor = true;
+        this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
+        this.btnOK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+        this.btnOK.Font = new Font(StringResolver.GetString(-1066139111), 8.25f);
+        this.btnOK.Location = new Point(246, 191);
+        this.btnOK.Name = StringResolver.GetString(-1066138754);
+        this.btnOK.Size = new Size(94, 23);
+        this.btnOK.TabIndex = 12;
+        this.btnOK.Text = StringResolver.GetString(-1066127955);
+        this.btnOK.UseVisualStyleBackColor = true;
+        this.btnOK.Click += new EventHandler(this.btnOK_Click);
+        this.rbCharExpression.AutoSize = true;
+        this.rbCharExpression.Checked = true;
+        this.rbCharExpression.Font = new Font(StringResolver.GetString(-1066139111), 8.25f);
+        this.rbCharExpression.Location = new Point(29, 125);
+        this.rbCharExpression.Name = StringResolver.GetString(-1066128056);
+        this.rbCharExpression.Size = new Size(56, 18);
+        this.rbCharExpression.TabIndex = 5;
+        this.rbCharExpression.TabStop = true;
+        this.rbCharExpression.Text = StringResolver.GetString(-1066128001);
+        this.rbCharExpression.UseVisualStyleBackColor = true;
+        this.AutoScaleDimensions = new SizeF(6f, 13f);
+        this.AutoScaleMode = AutoScaleMode.Font;
+        this.ClientSize = new Size(452, 224);
+        this.Controls.Add((Control)this.btnCancel);
+        this.Controls.Add((Control)this.btnOK);
+        this.Controls.Add((Control)this.txtDateExpression);
+        this.Controls.Add((Control)this.txtDate);
+        this.Controls.Add((Control)this.txtTextExpression);
+        this.Controls.Add((Control)this.txtText);
+        this.Controls.Add((Control)this.txtBoolExpression);
+        this.Controls.Add((Control)this.txtBool);
+        this.Controls.Add((Control)this.rbCharYes);
+        this.Controls.Add((Control)this.rbCharExpression);
+        this.Controls.Add((Control)this.rbCharValue);
+        this.Controls.Add((Control)this.cmbText2);
+        this.Controls.Add((Control)this.cmbText);
+        this.Controls.Add((Control)this.gbValueLogic);
+        this.MaximizeBox = false;
+        this.MinimizeBox = false;
+        this.Name = StringResolver.GetString(-1066128021);
+        this.Text = StringResolver.GetString(-1066128110);
+        this.Controls.SetChildIndex((Control)this.gbValueLogic, 0);
+        this.Controls.SetChildIndex((Control)this.cmbText, 0);
+        this.Controls.SetChildIndex((Control)this.cmbText2, 0);
+        this.Controls.SetChildIndex((Control)this.rbCharValue, 0);
+        this.Controls.SetChildIndex((Control)this.rbCharExpression, 0);
+        this.Controls.SetChildIndex((Control)this.rbCharYes, 0);
+        this.Controls.SetChildIndex((Control)this.txtBool, 0);
+        this.Controls.SetChildIndex((Control)this.txtBoolExpression, 0);
+        this.Controls.SetChildIndex((Control)this.txtText, 0);
+        this.Controls.SetChildIndex((Control)this.txtTextExpression, 0);
+        this.Controls.SetChildIndex((Control)this.txtDate, 0);
+        this.Controls.SetChildIndex((Control)this.txtDateExpression, 0);
+        this.Controls.SetChildIndex((Control)this.btnOK, 0);
+        this.Controls.SetChildIndex((Control)this.btnCancel, 0);
+        this.gbValueLogic.ResumeLayout(false);
+        this.gbValueLogic.PerformLayout();
+        this.ResumeLayout(false);
+        this.PerformLayout();
+    }
+
+    /// <summary>
+    /// Rebinding the same column is skipped. ucCmbChanged trims the last two operators of both
+    /// lists on every call for kinds 0 and 1, so it must not run twice for one list.
+    /// </summary>
+    public void BindGrid(DataGridView dv, DataGridViewColumn dc)
+    {
+        if (this.dgvHeader != dv)
+            this.dgvHeader = dv;
+        if (this.dgvColumn != dc)
+        {
+            this.dgvColumn = dc;
+            this.ucCmbChanged(this.GetColumnType(dc));
+        }
+    }
+
+    /// <summary>
+    /// 256 is WM_KEYDOWN. Escape closes without marking the filter applied, while Ctrl+Enter goes
+    /// through btnOK so the same applied path runs.
+    /// </summary>
+    protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+    {
+        if (msg.Msg == 256 && keyData == Keys.Escape)
+        {
+            this.Close();
+            return true;
+        }
+        if (msg.Msg == 256 && keyData == (Keys.Control | Keys.Enter))
+        {
+            this.btnOK.PerformClick();
+            return true;
+        }
+        return base.ProcessCmdKey(ref msg, keyData);
+    }
+
+    public bool IsApplied()
+    {
+        return this.IsOK;
+    }
+
+    public void SetApplied(bool stav)
+    {
+        this.IsOK = stav;
+    }
+
+    /// <summary>
+    /// Returns an empty string when the first value is empty, even if the second condition is
+    /// filled in. The second condition is added only when rbCharExpression is unchecked and its own
+    /// value is non-empty.
+    /// </summary>
+    public string BuildFilter()
+    {
+        string filter = string.Empty;
+        bool first = true;
+        if (!string.IsNullOrEmpty(this.GetUCValueExpression()))
+        {
+            filter += StringResolver.GetString(-1066128065);
+            // rbCharNo limits the condition to the bound column; otherwise every grid column of
+            // the same kind gets one term.
+            if (this.rbCharNo.Checked)
+            {
+                filter += string.Format(StringResolver.GetString(-1066128073), (object)this.dgvColumn.DataPropertyName, (object)this.GetUCTextWithExpression(this.cmbText, this.GetUCValueExpression()));
+            }
+            else
+            {
+                for (int i = 0; i < this.dgvHeader.Columns.Count; ++i)
+                {
+                    if (this.GetUCSelectedComboItem() == this.GetColumnType(this.dgvHeader.Columns[i]))
+                    {
+                        // The separator goes only between terms. For three matching columns it
+                        // appears twice.
+                        filter = filter + (first ? string.Empty : StringResolver.GetString(-1066128090)) + string.Format(StringResolver.GetString(-1066128073), (object)this.dgvHeader.Columns[i].DataPropertyName, (object)this.GetUCTextWithExpression(this.cmbText, this.GetUCValueExpression()));
+                        first = false;
+                    }
+                }
+            }
+            filter += StringResolver.GetString(-1066126627);
+            if (!this.rbCharExpression.Checked && !string.IsNullOrEmpty(this.GetUCValueExpression2()))
+            {
+                // rbCharYes and rbCharValue choose between the two connectors that join the second
+                // group to the first.
+                filter += this.rbCharYes.Checked ? StringResolver.GetString(-1066126655) : StringResolver.GetString(-1066126635);
+                // Reset so the second group's column list also starts without a separator.
+                first = true;
+                if (this.rbCharNo.Checked)
+                {
+                    filter += string.Format(StringResolver.GetString(-1066128073), (object)this.dgvColumn.DataPropertyName, (object)this.GetUCTextWithExpression(this.cmbText2, this.GetUCValueExpression2()));
+                }
+                else
+                {
+                    for (int j = 0; j < this.dgvHeader.Columns.Count; ++j)
+                    {
+                        if (this.GetUCSelectedComboItem() == this.GetColumnType(this.dgvHeader.Columns[j]))
+                        {
+                            filter = filter + (first ? string.Empty : StringResolver.GetString(-1066128090)) + string.Format(StringResolver.GetString(-1066128073), (object)this.dgvHeader.Columns[j].DataPropertyName, (object)this.GetUCTextWithExpression(this.cmbText2, this.GetUCValueExpression2()));
+                            first = false;
+                        }
+                    }
+                }
+                filter += StringResolver.GetString(-1066126627);
+            }
+        }
+        return filter;
+    }
+
+    /// <summary>
+    /// The operator is taken from the list position. Positions 0 to 5 share one closing piece, and
+    /// 6 and 7 share another. Any other index, including -1, falls to the last format.
+    /// </summary>
+    private string GetUCTextWithExpression(DateComboBox cmb, string txt)
+    {
+        // The value is rewritten before it is embedded in the format.
+        string value = txt.Replace(StringResolver.GetString(-1066137274), StringResolver.GetString(-1066126695));
+        if (cmb.SelectedIndex == 0)
+            return string.Format(StringResolver.GetString(-1066126606), (object)StringResolver.GetString(-1066126622), (object)value, (object)StringResolver.GetString(-1066137274));
+        if (cmb.SelectedIndex == 1)
+            return string.Format(StringResolver.GetString(-1066126606), (object)StringResolver.GetString(-1066126698), (object)value, (object)StringResolver.GetString(-1066137274));
+        if (cmb.SelectedIndex == 2)
+            return string.Format(StringResolver.GetString(-1066126606), (object)StringResolver.GetString(-1066126718), (object)value, (object)StringResolver.GetString(-1066137274));
+        if (cmb.SelectedIndex == 3)
+            return string.Format(StringResolver.GetString(-1066126606), (object)StringResolver.GetString(-1066126663), (object)value, (object)StringResolver.GetString(-1066137274));
+        if (cmb.SelectedIndex == 4)
+            return string.Format(StringResolver.GetString(-1066126606), (object)StringResolver.GetString(-1066126667), (object)value, (object)StringResolver.GetString(-1066137274));
+        if (cmb.SelectedIndex == 5)
+            return string.Format(StringResolver.GetString(-1066126606), (object)StringResolver.GetString(-1066126688), (object)value, (object)StringResolver.GetString(-1066137274));
+        if (cmb.SelectedIndex == 6)
+            return string.Format(StringResolver.GetString(-1066126606), (object)StringResolver.GetString(-1066126756), (object)value, (object)StringResolver.GetString(-1066126769));
+        return string.Format(StringResolver.GetString(-1066126606), (object)StringResolver.GetString(-1066126780), (object)value, (object)StringResolver.GetString(-1066126769));
+    }
+
+    /// <summary>
+    /// Cached on first call and never reset, even if BindGrid later gets a different grid. The
+    /// grid's DataSource must be a BindingSource over a DataTable, or over a DataSet whose first
+    /// table is used.
+    /// </summary>
+    private DataTable GetHeaderDataTable()
+    {
+        if (this.HeaderDataTable == null)
+        {
+            BindingSource source = this.dgvHeader.DataSource as BindingSource;
+            this.HeaderDataTable = !(source.DataSource is DataSet) ? source.DataSource as DataTable : ((DataSet)source.DataSource).Tables[0];
+        }
+        return this.HeaderDataTable;
+    }
+
+    private int GetUCSelectedComboItem()
+    {
+        if (this._cmbSelectedItem == -1)
+            this._cmbSelectedItem = this.GetColumnType(this.dgvColumn);
+        return this._cmbSelectedItem;
+    }
+
+    /// <summary>
+    /// Kinds are 0, 1 and 2 as returned by GetColumnType. Only the input pair for the given kind
+    /// stays visible.
+    /// </summary>
+    private void ucCmbChanged(int selectedItem)
+    {
+        this._cmbSelectedItem = selectedItem;
+        this.txtText.Visible = selectedItem == 0;
+        this.txtDate.Visible = selectedItem == 1;
+        this.txtBool.Visible = selectedItem == 2;
+        this.txtTextExpression.Visible = selectedItem == 0;
+        this.txtDateExpression.Visible = selectedItem == 1;
+        this.txtBoolExpression.Visible = selectedItem == 2;
+        // For kinds 0 and 1 the last two operators are dropped, leaving positions 0 to 5.
+        if (selectedItem != 2)
+        {
+            this.cmbText.Items.RemoveAt(this.cmbText.Items.Count - 1);
+            this.cmbText.Items.RemoveAt(this.cmbText.Items.Count - 1);
+            this.cmbText2.Items.RemoveAt(this.cmbText2.Items.Count - 1);
+            this.cmbText2.Items.RemoveAt(this.cmbText2.Items.Count - 1);
+        }
+        // Resetting to 0 before the kind check gives kinds 0 and 1 their first operator. Kind 2
+        // then moves both lists to position 6, which exists only because kind 2 keeps all eight
+        // operators.
+        this.cmbText.SelectedIndex = 0;
+        this.cmbText2.SelectedIndex = 0;
+        if (selectedItem == 0)
+        {
+            this.txtText.Select();
+        }
+        else
+        {
+            if (selectedItem == 1)
+            {
+                this.txtDate.Select();
+            }
+            else
+            {
+                this.txtBool.Select();
+                this.cmbText.SelectedIndex = 6;
+                this.cmbText2.SelectedIndex = 6;
+            }
+        }
+    }
+
+    private string GetUCValueExpression()
+    {
+        if (this.GetUCSelectedComboItem() == 0)
+            return this.txtText.Text;
+        if (this.GetUCSelectedComboItem() == 1)
+            return this.txtDate.Text;
+        return this.txtBool.Text;
+    }
+
+    private string GetUCValueExpression2()
+    {
+        if (this.GetUCSelectedComboItem() == 0)
+            return this.txtTextExpression.Text;
+        if (this.GetUCSelectedComboItem() == 1)
+            return this.txtDateExpression.Text;
+        return this.txtBoolExpression.Text;
+    }
+
+    /// <summary>
+    /// The grid column is matched to the table column by DataPropertyName, so that name must exist
+    /// in the table. Any type outside the two checks becomes kind 2.
+    /// </summary>
+    private int GetColumnType(DataGridViewColumn dc)
+    {
+        DataColumn column = this.GetHeaderDataTable().Columns[dc.DataPropertyName];
+        int type = 0;
+        if (column.DataType == Type.GetType(StringResolver.GetString(-1066126741)) || column.DataType == Type.GetType(StringResolver.GetString(-1066126823)) || column.DataType == Type.GetType(StringResolver.GetString(-1066126846)) || (column.DataType == Type.GetType(StringResolver.GetString(-1066126794)) || column.DataType == Type.GetType(StringResolver.GetString(-1066126811))) || (column.DataType == Type.GetType(StringResolver.GetString(-1066126392)) || column.DataType == Type.GetType(StringResolver.GetString(-1066126337)) || (column.DataType == Type.GetType(StringResolver.GetString(-1066126366)) || column.DataType == Type.GetType(StringResolver.GetString(-1066126442))) || (column.DataType == Type.GetType(StringResolver.GetString(-1066126406)) || column.DataType == Type.GetType(StringResolver.GetString(-1066126418)))))
+        {
+            type = 0;
+        }
+        else
+        {
+            if (column.DataType == Type.GetType(StringResolver.GetString(-1066126510)))
+            {
+                type = 1;
+            }
+            else
+            {
+                type = 2;
+            }
+        }
+        return type;
+    }
+
+    private void btnCancel_Click(object sender, EventArgs e)
+    {
+        this.Close();
+    }
+
+    private void btnOK_Click(object sender, EventArgs e)
+    {
+        // The flag is set before Close so a caller reading IsApplied after the dialog ends sees
+        // true.
+        this.SetApplied(true);
+        this.Close();
+    }
+}
