@@ -21,4 +21,27 @@ public partial class BaseForm : System.Windows.Forms.Form
         
         base.Dispose(disposing);
     }
+
+    /// <summary>
+    /// Whether the dialog was accepted; every setter below writes this one flag.
+    /// </summary>
+    public bool av()
+    {
+        return accepted;
+    }
+
+    public void av(bool value)
+    {
+        accepted = value;
+    }
+
+    public void SetAccepted(bool value)
+    {
+        accepted = value;
+    }
+
+    public void SetConfirmed(bool value)
+    {
+        accepted = value;
+    }
 }

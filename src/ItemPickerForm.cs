@@ -16,7 +16,7 @@ public sealed class ItemPickerForm : BaseForm
         this.Text = StringResolver.GetString(-1066128865) + ServerSettings.GetSelectedNodeText() + StringResolver.GetString(-1066134908);
 
         string SQLString = string.Empty;
-        DataTable dt = ConnectionState.rh(StringResolver.GetString(-1066128854) + ServerSettings.GetSelectedNodeText() + StringResolver.GetString(-1066128512), ref SQLString);
+        DataTable dt = ConnectionState.ExecuteQuery(StringResolver.GetString(-1066128854) + ServerSettings.GetSelectedNodeText() + StringResolver.GetString(-1066128512), ref SQLString);
 
         SourceComboBox.Items.Clear();
         foreach (DataRow d in dt.Rows)
@@ -344,7 +344,7 @@ public sealed class ItemPickerForm : BaseForm
                      + StringResolver.GetString(-1066127343)
                      + GetSelectedSource().Replace("'", "''")
                      + StringResolver.GetString(-1066126904);
-        DataTable dt = ConnectionState.rh(query, ref SQLString);
+        DataTable dt = ConnectionState.ExecuteQuery(query, ref SQLString);
 
         // Both lists are rebuilt for every source change, so entries already chosen from the
         // previous source are dropped.

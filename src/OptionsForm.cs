@@ -37,6 +37,24 @@ public sealed partial class OptionsForm : BaseForm
         LoadOptions();
     }
 
+    /// <summary>
+    /// Fills the dialog from the current settings and connection. The title it shows is kept in
+    /// optionValue.
+    /// </summary>
+    private void LoadOptions()
+    {
+        label2.Text = ServerSettings.GetAppLabel();
+        label4.Text = typeof(OptionsForm).Assembly.GetName().Version.ToString();
+        optionValue = ServerSettings.GetTitle();
+        textBox1.Text = optionValue;
+        label8.Text = ServerSettings.GetServerName();
+        label10.Text = ServerSettings.GetAuthenticationMode() == 0 ? "Windows Authentication" : "SQL Server Authentication";
+        label12.Text = ServerSettings.GetUserName();
+        label14.Text = ServerSettings.GetDatabaseName();
+        label16.Text = ConnectionState.IsConnected() ? "Connected" : "Not connected";
+        label18.Text = ServerSettings.GetServerFormWidth() + " x " + ServerSettings.GetServerFormHeight();
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && components != null)

@@ -94,7 +94,7 @@ public sealed class ScriptBuilderForm: BaseForm
 			string strError = string.Empty;
 			if (this.__bCheckAll)
 			{
-				this.__objCheckValue = ConnectionState.rh(this.__strInitQuery, ref strError);
+				this.__objCheckValue = ConnectionState.ExecuteQuery(this.__strInitQuery, ref strError);
 			}
 			else
 			{
@@ -492,7 +492,7 @@ public sealed class ScriptBuilderForm: BaseForm
 	{
 		string strError = string.Empty;
 		string strQuery = StringResolver.GetString(-1066114525) + strForm + StringResolver.GetString(-1066134908);
-		DataTable dataTable = ConnectionState.rh(StringResolver.GetString(-1066114165) + strForm + StringResolver.GetString(-1066114133), ref strError);
+		DataTable dataTable = ConnectionState.ExecuteQuery(StringResolver.GetString(-1066114165) + strForm + StringResolver.GetString(-1066114133), ref strError);
 		foreach (DataRow dataRow in dataTable.Rows)
 		{
 			string relationship = dataRow[StringResolver.GetString(-1066114302)].ToString().Trim();

@@ -1,0 +1,43 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+public class ConnectionStateTests
+{
+    [Fact]
+    public void EveryCallReportsAServerThatCannotBeReached()
+    {
+        // Nothing listens on port 1 of this machine, so every open is refused.
+        ConnectionState.SetConnectionString("Data Source=localhost,1;Connect Timeout=1");
+        string tableError = string.Empty;
+        string valueError = string.Empty;
+
+        DataTable table = ConnectionState.ExecuteQuery("SELECT name FROM sys.databases", ref tableError);
+        object value = ConnectionState.ev("SELECT 1", ref valueError);
+
+        Assert.Equal(0, table.Rows.Count);
+        Assert.NotEqual(string.Empty, tableError);
+        Assert.Null(value);
+        Assert.NotEqual(string.Empty, valueError);
+        Assert.False(ConnectionState.ew("SELECT 1"));
+        Assert.Equal(0, ConnectionState.rg("SELECT 1").Tables.Count);
+        Assert.Equal(0, ConnectionState.ev("SELECT @FolderName", "A", DateTime.Today, DateTime.Today).Tables.Count);
+        Assert.False(ConnectionState.IsConnected());
+    }
+
+    [Fact]
+    public void ScriptEntriesCarryTheirValuesAsParameters()
+    {
+        string folder = ConnectionState.ev("Sales", "Reports", "O'Brien", 3, "Value'1");
+        string item = ConnectionState.ew("Sales", "Reports", "Total", 2, "Sum");
+
+        Assert.DoesNotContain("O'Brien", folder);
+        Assert.DoesNotContain("Value'1", folder);
+        Assert.DoesNotContain("Total", item);
+        // The entries of one script never share a parameter name.
+        MatchCollection names = Regex.Matches(folder + " " + item, "@p[0-9]+");
+        Assert.Equal(10, names.Cast<Match>().Select(name => name.Value).Distinct().Count());
+    }
+}
