@@ -35,15 +35,19 @@ public static class ConnectionState
     }
 
     /// <summary>
-    /// Runs a query and returns its first result set. On failure the table is empty and error
-    /// holds the message.
+    /// Runs a query with the given parameters and returns its first result set. On failure the
+    /// table is empty and error holds the message.
     /// </summary>
-    public static DataTable ExecuteQuery(string query, ref string error)
+    public static DataTable ExecuteQuery(string query, ref string error, params SqlParameter[] parameters)
     {
         DataTable table = new DataTable();
         try
         {
-            Run(query, command => new SqlDataAdapter(command).Fill(table));
+            Run(query, command =>
+            {
+                command.Parameters.AddRange(parameters);
+                return new SqlDataAdapter(command).Fill(table);
+            });
         }
         catch (Exception ex)
         {

@@ -51,6 +51,7 @@ partial class MainForm
         // contextMenuStrip1
         // 
         this.contextMenuStrip1.Name = "contextMenuStrip1";
+        this.contextMenuStrip1.Items.Add("Retrieve data", null, new System.EventHandler(this.retrieveDataItem_Click));
         this.contextMenuStrip1.Size = new System.Drawing.Size(61, 4);
         // 
         // contextMenuStrip2
@@ -80,18 +81,21 @@ partial class MainForm
         this.menuItem1.Name = "menuItem1";
         this.menuItem1.Size = new System.Drawing.Size(37, 20);
         this.menuItem1.Text = "&File";
+        this.menuItem1.DropDownOpening += new System.EventHandler(this.menuItem1_DropDownOpening);
         // 
         // menuItem2
         // 
         this.menuItem2.Name = "menuItem2";
         this.menuItem2.Size = new System.Drawing.Size(180, 22);
         this.menuItem2.Text = "&Connect...";
+        this.menuItem2.Click += new System.EventHandler(this.menuItem2_Click);
         // 
         // menuItem3
         // 
         this.menuItem3.Name = "menuItem3";
         this.menuItem3.Size = new System.Drawing.Size(180, 22);
         this.menuItem3.Text = "&Options...";
+        this.menuItem3.Click += new System.EventHandler(this.menuItem3_Click);
         // 
         // menuSeparator1
         // 
@@ -100,15 +104,19 @@ partial class MainForm
         // 
         // menuItem4
         // 
+        this.menuItem4.Enabled = false;
         this.menuItem4.Name = "menuItem4";
         this.menuItem4.Size = new System.Drawing.Size(180, 22);
         this.menuItem4.Text = "&Backup database...";
+        this.menuItem4.Click += new System.EventHandler(this.menuItem4_Click);
         // 
         // menuItem5
         // 
+        this.menuItem5.Enabled = false;
         this.menuItem5.Name = "menuItem5";
         this.menuItem5.Size = new System.Drawing.Size(180, 22);
         this.menuItem5.Text = "&Attach database...";
+        this.menuItem5.Click += new System.EventHandler(this.menuItem5_Click);
         // 
         // menuSeparator2
         // 
@@ -120,6 +128,7 @@ partial class MainForm
         this.menuItem6.Name = "menuItem6";
         this.menuItem6.Size = new System.Drawing.Size(180, 22);
         this.menuItem6.Text = "E&xit";
+        this.menuItem6.Click += new System.EventHandler(this.menuItem6_Click);
         // 
         // toolStrip1
         // 
@@ -138,17 +147,21 @@ partial class MainForm
         // 
         // executeButton
         // 
+        this.executeButton.Image = ImageResources.GetBitmap1();
         this.executeButton.Name = "executeButton";
         this.executeButton.Size = new System.Drawing.Size(51, 22);
         this.executeButton.Text = "Execute";
         this.executeButton.ToolTipText = "Execute (F5)";
+        this.executeButton.Click += new System.EventHandler(this.executeButton_Click);
         // 
         // cancelButton
         // 
+        this.cancelButton.Image = ImageResources.GetBitmap4();
         this.cancelButton.Name = "cancelButton";
         this.cancelButton.Size = new System.Drawing.Size(47, 22);
         this.cancelButton.Text = "Cancel";
         this.cancelButton.ToolTipText = "Cancel (Esc)";
+        this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
         // 
         // toolSeparator1
         // 
@@ -157,9 +170,12 @@ partial class MainForm
         // 
         // toolButton2
         // 
+        this.toolButton2.Enabled = false;
+        this.toolButton2.Image = ImageResources.GetBitmap2();
         this.toolButton2.Name = "toolButton2";
         this.toolButton2.Size = new System.Drawing.Size(39, 22);
         this.toolButton2.Text = "Items";
+        this.toolButton2.Click += new System.EventHandler(this.toolButton2_Click);
         // 
         // toolSeparator2
         // 
@@ -168,9 +184,12 @@ partial class MainForm
         // 
         // toolButton3
         // 
+        this.toolButton3.Enabled = false;
+        this.toolButton3.Image = ImageResources.GetBitmap3();
         this.toolButton3.Name = "toolButton3";
         this.toolButton3.Size = new System.Drawing.Size(46, 22);
         this.toolButton3.Text = "Report";
+        this.toolButton3.Click += new System.EventHandler(this.toolButton3_Click);
         // 
         // toolSeparator3
         // 
@@ -215,13 +234,14 @@ partial class MainForm
         // 
         // treeView
         // 
-        this.treeView.ContextMenuStrip = this.contextMenuStrip1;
         this.treeView.Dock = System.Windows.Forms.DockStyle.Fill;
         this.treeView.HideSelection = false;
         this.treeView.Location = new System.Drawing.Point(0, 0);
         this.treeView.Name = "treeView";
         this.treeView.Size = new System.Drawing.Size(220, 504);
         this.treeView.TabIndex = 0;
+        this.treeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterSelect);
+        this.treeView.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.treeView_NodeMouseClick);
         // 
         // textBox
         // 
@@ -285,6 +305,7 @@ partial class MainForm
         this.MainMenuStrip = this.menuStrip;
         this.Name = "MainForm";
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+        this.Text = ServerSettings.GetAppLabel();
         this.menuStrip.ResumeLayout(false);
         this.menuStrip.PerformLayout();
         this.toolStrip1.ResumeLayout(false);

@@ -77,6 +77,176 @@ public sealed partial class MainForm : BaseForm
         base.OnClosed(e);
     }
 
+    private void menuItem1_DropDownOpening(object sender, System.EventArgs e)
+    {
+        // Backup and attach check their paths on this machine, so they are offered for a local
+        // server only.
+        bool local = ConnectionState.IsConnected() && ServerSettings.IsLocalServer();
+        menuItem4.Enabled = local && ServerSettings.GetSelectedNode() != null;
+        menuItem5.Enabled = local;
+    }
+
+    private void menuItem2_Click(object sender, System.EventArgs e)
+    {
+        SettingsForm2 form = new SettingsForm2();
+        form.ShowDialog(this);
+        if (!form.av())
+        {
+            // Drops what the bindings wrote while the dialog was open.
+            eZTOols.Properties.Settings.Default.Reload();
+            return;
+        }
+        ServerSettings.SaveSettings();
+        ServerSettings.SetDatabaseName(string.Empty);
+        ServerSettings.RunConnectionCommand();
+        ListDatabases();
+        statusLabel2.Text = ServerSettings.GetServerName() + (ConnectionState.IsConnected() ? " - connected" : " - not connected");
+    }
+
+    private void ListDatabases()
+    {
+        string error = string.Empty;
+        System.Data.DataTable databases = ConnectionState.ExecuteQuery("SELECT name FROM sys.databases ORDER BY name", ref error);
+        treeView.Nodes.Clear();
+        ServerSettings.SetSelectedNode(null);
+        foreach (System.Data.DataRow row in databases.Rows)
+        {
+            treeView.Nodes.Add(row["name"].ToString()).ContextMenuStrip = contextMenuStrip1;
+        }
+        toolButton2.Enabled = toolButton3.Enabled = false;
+        ShowError(error);
+    }
+
+    private void ShowError(string error)
+    {
+        if (!string.IsNullOrEmpty(error))
+        {
+            System.Windows.Forms.MessageBox.Show(error, ServerSettings.GetTitle(), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+        }
+    }
+
+    private void treeView_NodeMouseClick(object sender, System.Windows.Forms.TreeNodeMouseClickEventArgs e)
+    {
+        // A right click selects the node too, so its context menu acts on it.
+        treeView.SelectedNode = e.Node;
+    }
+
+    private void treeView_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
+    {
+        ServerSettings.SetSelectedNode(e.Node);
+        ServerSettings.SetDatabaseName(e.Node.Text);
+        ServerSettings.RunConnectionCommand();
+        toolButton2.Enabled = toolButton3.Enabled = true;
+    }
+
+    private void retrieveDataItem_Click(object sender, System.EventArgs e)
+    {
+        new ScriptBuilderForm(treeView.SelectedNode.Text).ShowDialog(this);
+        System.Windows.Forms.MessageBox.Show("Done.", ServerSettings.GetTitle(), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+    }
+
+    private void executeButton_Click(object sender, System.EventArgs e)
+    {
+        // The first choice of toolComboBox asks for a table, the second for a single value.
+        ScriptBuilderForm form = new ScriptBuilderForm(textBox.Text, toolComboBox.SelectedIndex == 0);
+        form.ShowDialog(this);
+        if (!string.IsNullOrEmpty(form.GetErrorMessage()))
+        {
+            ShowError(form.GetErrorMessage());
+        }
+        else if (form.GetResult() is System.Data.DataTable)
+        {
+            new ResultForm(form.GetResult()).Show(this);
+        }
+        else
+        {
+            statusLabel1.Text = System.Convert.ToString(form.GetResult());
+            statusLabel1.Visible = true;
+        }
+    }
+
+    private void cancelButton_Click(object sender, System.EventArgs e)
+    {
+        textBox.Clear();
+        statusLabel1.Text = string.Empty;
+        statusLabel1.Visible = false;
+    }
+
+    private void menuItem4_Click(object sender, System.EventArgs e)
+    {
+        SettingsForm form = new SettingsForm();
+        form.ShowDialog(this);
+        if (form.av())
+        {
+            string error = string.Empty;
+            ConnectionState.ExecuteQuery("BACKUP DATABASE @database TO DISK = @file", ref error,
+                new System.Data.SqlClient.SqlParameter("@database", ServerSettings.GetSelectedNodeText()),
+                new System.Data.SqlClient.SqlParameter("@file", System.IO.Path.Combine(form.GetFolderPath(), form.GetName())));
+            ShowError(error);
+        }
+    }
+
+    private void menuItem5_Click(object sender, System.EventArgs e)
+    {
+        FilePickerForm form = new FilePickerForm();
+        form.ShowDialog(this);
+        if (form.av())
+        {
+            string error = string.Empty;
+            ConnectionState.ExecuteQuery("EXEC sp_attach_db @dbname = @name, @filename1 = @data, @filename2 = @log", ref error,
+                new System.Data.SqlClient.SqlParameter("@name", form.SourcePath()),
+                new System.Data.SqlClient.SqlParameter("@data", form.TargetPath()),
+                new System.Data.SqlClient.SqlParameter("@log", form.OutputPath()));
+            ShowError(error);
+            ListDatabases();
+        }
+    }
+
+    private void menuItem3_Click(object sender, System.EventArgs e)
+    {
+        new OptionsForm().ShowDialog(this);
+    }
+
+    private void menuItem6_Click(object sender, System.EventArgs e)
+    {
+        Close();
+    }
+
+    private void toolButton2_Click(object sender, System.EventArgs e)
+    {
+        ItemPickerForm picker = new ItemPickerForm();
+        picker.ShowDialog(this);
+        if (picker.av())
+        {
+            ShowResult(new ScriptBuilderForm(picker.GetRightItems(), picker.GetSelectedSource(), picker.GetIncludeFlag()));
+        }
+    }
+
+    private void toolButton3_Click(object sender, System.EventArgs e)
+    {
+        ReportOptionsForm options = new ReportOptionsForm();
+        options.ShowDialog(this);
+        if (options.av())
+        {
+            ShowResult(new ScriptBuilderForm(options.GetLeftSelections(), options.GetRightSelections(), options.GetFlagValues(), options.GetCategoryName(), options.GetModeCode(), options.GetSubcategoryName(), options.GetStartDate(), options.GetEndDate()));
+        }
+    }
+
+    /// <summary>
+    /// Runs the script and opens its result sets; a failed run has none.
+    /// </summary>
+    private void ShowResult(ScriptBuilderForm form)
+    {
+        form.ShowDialog(this);
+        System.Data.DataSet result = (System.Data.DataSet)form.GetResult();
+        if (result.Tables.Count == 0)
+        {
+            System.Windows.Forms.MessageBox.Show("No result.", ServerSettings.GetTitle(), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+            return;
+        }
+        new ResultForm(result).Show(this);
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && components != null)

@@ -94,6 +94,7 @@ partial class OptionsForm
         this.button3.TabIndex = 6;
         this.button3.Text = "&Reset";
         this.button3.UseVisualStyleBackColor = true;
+        this.button3.Click += new System.EventHandler(this.button3_Click);
         // 
         // groupBox1
         // 
@@ -243,6 +244,7 @@ partial class OptionsForm
         this.button1.TabIndex = 22;
         this.button1.Text = "OK";
         this.button1.UseVisualStyleBackColor = true;
+        this.button1.Click += new System.EventHandler(this.button1_Click);
         // 
         // button2
         // 
@@ -252,6 +254,7 @@ partial class OptionsForm
         this.button2.TabIndex = 23;
         this.button2.Text = "Cancel";
         this.button2.UseVisualStyleBackColor = true;
+        this.button2.Click += new System.EventHandler(this.button2_Click);
         // 
         // OptionsForm
         // 

@@ -55,6 +55,26 @@ public sealed partial class OptionsForm : BaseForm
         label18.Text = ServerSettings.GetServerFormWidth() + " x " + ServerSettings.GetServerFormHeight();
     }
 
+    private void button1_Click(object sender, System.EventArgs e)
+    {
+        ServerSettings.SetTitle(textBox1.Text);
+        av(true);
+        Close();
+    }
+
+    private void button2_Click(object sender, System.EventArgs e)
+    {
+        Close();
+    }
+
+    /// <summary>
+    /// Brings back the title LoadOptions showed.
+    /// </summary>
+    private void button3_Click(object sender, System.EventArgs e)
+    {
+        textBox1.Text = optionValue;
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && components != null)

@@ -26,6 +26,20 @@ public sealed partial class SettingsForm2 : BaseForm
         textBox2.DataBindings.Add(StringResolver.GetString(-1066138427), eZTOols.Properties.Settings.Default, StringResolver.GetString(-1066138459), true, System.Windows.Forms.DataSourceUpdateMode.OnValidation);
     }
 
+    private void button1_Click(object sender, System.EventArgs e)
+    {
+        // Validating every control writes the value still being edited to the settings, as Enter
+        // accepts without leaving the box.
+        ValidateChildren();
+        av(true);
+        Close();
+    }
+
+    private void button2_Click(object sender, System.EventArgs e)
+    {
+        Close();
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && components != null)

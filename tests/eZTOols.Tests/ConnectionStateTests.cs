@@ -17,13 +17,13 @@ public class ConnectionStateTests
         DataTable table = ConnectionState.ExecuteQuery("SELECT name FROM sys.databases", ref tableError);
         object value = ConnectionState.ev("SELECT 1", ref valueError);
 
-        Assert.Equal(0, table.Rows.Count);
+        Assert.Empty(table.Rows);
         Assert.NotEqual(string.Empty, tableError);
         Assert.Null(value);
         Assert.NotEqual(string.Empty, valueError);
         Assert.False(ConnectionState.ew("SELECT 1"));
-        Assert.Equal(0, ConnectionState.rg("SELECT 1").Tables.Count);
-        Assert.Equal(0, ConnectionState.ev("SELECT @FolderName", "A", DateTime.Today, DateTime.Today).Tables.Count);
+        Assert.Empty(ConnectionState.rg("SELECT 1").Tables);
+        Assert.Empty(ConnectionState.ev("SELECT @FolderName", "A", DateTime.Today, DateTime.Today).Tables);
         Assert.False(ConnectionState.IsConnected());
     }
 
