@@ -583,6 +583,7 @@ public sealed class ScriptBuilderForm: BaseForm
 		sQuery += StringResolver.GetString(-1066133443);
 		ConnectionState.ew(sQuery);
 
+		sQuery = string.Empty;
 		sQuery += StringResolver.GetString(-1066113232) + strForm + StringResolver.GetString(-1066113838) + strForm + StringResolver.GetString(-1066113863);
 		sQuery += StringResolver.GetString(-1066133482);
 		sQuery += StringResolver.GetString(-1066113957);
