@@ -58,7 +58,6 @@ public sealed partial class OptionsForm : BaseForm
     private void button1_Click(object sender, System.EventArgs e)
     {
         ServerSettings.SetTitle(textBox1.Text);
-        av(true);
         Close();
     }
 
