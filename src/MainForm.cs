@@ -111,7 +111,7 @@ public sealed partial class MainForm : BaseForm
         ServerSettings.SetSelectedNode(null);
         foreach (System.Data.DataRow row in databases.Rows)
         {
-            treeView.Nodes.Add(row["name"].ToString()).ContextMenuStrip = contextMenuStrip1;
+            treeView.Nodes.Add(row["name"].ToString());
         }
         toolButton2.Enabled = toolButton3.Enabled = false;
         ShowError(error);
@@ -133,10 +133,30 @@ public sealed partial class MainForm : BaseForm
 
     private void treeView_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
     {
-        ServerSettings.SetSelectedNode(e.Node);
-        ServerSettings.SetDatabaseName(e.Node.Text);
+        // A form node acts on its database, the parent node.
+        System.Windows.Forms.TreeNode database = e.Node.Parent ?? e.Node;
+        ServerSettings.SetSelectedNode(database);
+        ServerSettings.SetDatabaseName(database.Text);
         ServerSettings.RunConnectionCommand();
         toolButton2.Enabled = toolButton3.Enabled = true;
+        if (e.Node == database && database.Nodes.Count == 0)
+        {
+            ListForms(database);
+        }
+    }
+
+    /// <summary>
+    /// Lists the database's forms under it, from the same query as the item picker's sources. A
+    /// database whose query fails or has no rows gets no children, as the picker gets no sources.
+    /// </summary>
+    private void ListForms(System.Windows.Forms.TreeNode database)
+    {
+        string error = string.Empty;
+        System.Data.DataTable forms = ConnectionState.ExecuteQuery(StringResolver.GetString(-1066128854) + ServerSettings.GetSelectedNodeText() + StringResolver.GetString(-1066128512), ref error);
+        foreach (System.Data.DataRow row in forms.Rows)
+        {
+            database.Nodes.Add(row[StringResolver.GetString(-1066139252)].ToString()).ContextMenuStrip = contextMenuStrip1;
+        }
     }
 
     private void retrieveDataItem_Click(object sender, System.EventArgs e)
