@@ -40,6 +40,10 @@ public sealed class ColumnFilterForm : BaseForm
     /// -1 means the column kind is not yet computed; ucCmbChanged overwrites it.
     /// </summary>
     private int _cmbSelectedItem = -1;
+    /// <summary>
+    /// The eight operators as the designer lists them; ucCmbChanged refills both lists from it.
+    /// </summary>
+    private object[] operators;
 
     /// <summary>
     /// The grid must be bound before the column, because the column kind is read from the grid's
@@ -263,13 +267,16 @@ public sealed class ColumnFilterForm : BaseForm
     }
 
     /// <summary>
-    /// Rebinding the same column is skipped. ucCmbChanged trims the last two operators of both
-    /// lists on every call for kinds 0 and 1, so it must not run twice for one list.
+    /// Rebinding the same column is skipped. A different grid drops the cached table, so the
+    /// column kind is read from the new grid's data source.
     /// </summary>
     public void BindGrid(DataGridView dv, DataGridViewColumn dc)
     {
         if (this.dgvHeader != dv)
+        {
             this.dgvHeader = dv;
+            this.HeaderDataTable = null;
+        }
         if (this.dgvColumn != dc)
         {
             this.dgvColumn = dc;
@@ -392,9 +399,8 @@ public sealed class ColumnFilterForm : BaseForm
     }
 
     /// <summary>
-    /// Cached on first call and never reset, even if BindGrid later gets a different grid. The
-    /// grid's DataSource must be a BindingSource over a DataTable, or over a DataSet whose first
-    /// table is used.
+    /// Cached on first call until BindGrid gets a different grid. The grid's DataSource must be a
+    /// BindingSource over a DataTable, or over a DataSet whose first table is used.
     /// </summary>
     private DataTable GetHeaderDataTable()
     {
@@ -426,6 +432,16 @@ public sealed class ColumnFilterForm : BaseForm
         this.txtTextExpression.Visible = selectedItem == 0;
         this.txtDateExpression.Visible = selectedItem == 1;
         this.txtBoolExpression.Visible = selectedItem == 2;
+        // Both lists start again from all eight operators, so each kind change trims them once.
+        if (this.operators == null)
+        {
+            this.operators = new object[this.cmbText.Items.Count];
+            this.cmbText.Items.CopyTo(this.operators, 0);
+        }
+        this.cmbText.Items.Clear();
+        this.cmbText.Items.AddRange(this.operators);
+        this.cmbText2.Items.Clear();
+        this.cmbText2.Items.AddRange(this.operators);
         // For kinds 0 and 1 the last two operators are dropped, leaving positions 0 to 5.
         if (selectedItem != 2)
         {
