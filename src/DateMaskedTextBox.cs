@@ -21,6 +21,9 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
     /// </summary>
     public DateMaskedTextBox()
     {
+        // The invariant culture shows each mask separator as itself, so a period stays a period
+        // and the text keeps the culture's own date separator.
+        Culture = CultureInfo.InvariantCulture;
         // Field widths come from separator positions in the culture's short date pattern. For
         // "dd/MM/yyyy" the separators sit at 2 and 5, giving widths 2, 5-2-1=2 and 10-5-1=4.
         Mask = GetTechkForDeafult(date.IndexOf(dateSeparator), StringResolver.GetString(-1066129312)) +
@@ -36,13 +39,14 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
 
     /// <summary>
     /// Read from the current culture on each access, so the layout follows the thread culture at
-    /// the time of the call.
+    /// the time of the call. A one-letter day or month becomes two letters, so "M/d/yyyy" gives
+    /// fields as wide as "MM/dd/yyyy".
     /// </summary>
     private string date
     {
         get
         {
-            return DateTimeFormatInfo.CurrentInfo.ShortDatePattern;
+            return DateTimeFormatInfo.CurrentInfo.ShortDatePattern.Replace("dd", "d").Replace("d", "dd").Replace("MM", "M").Replace("M", "MM");
         }
     }
     private string dateSeparator
@@ -216,11 +220,15 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
         return Mask.LastIndexOf(dateSeparator) + 1;
     }
     /// <summary>
-    /// In DATETIME the year stops before the date-time separator; otherwise it runs to the end of
-    /// the mask.
+    /// In DATETIME the year stops before the date-time separator; in DATE it runs to the end of
+    /// the mask. -1 means there is no year field in TIME mode.
     /// </summary>
     private int YearEnd()
     {
+        if (GetMode() == DateMode.TIME)
+        {
+            return -1;
+        }
         if (GetMode() != DateMode.DATETIME)
         {
             return Mask.Length - 1;
@@ -545,7 +553,8 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
         }
         else 
         {
-            Text = (GetMode() == DateMode.DATE) ? ((DateTime)value).ToShortDateString() : ((DateTime)value).ToString(DateTimeFormatInfo.CurrentInfo.ShortDatePattern + GetDateTimeSeparator() + "hh:mm:ss");
+            // Hours are written on the 24-hour clock, and only the fields the mode's mask holds.
+            Text = ((DateTime)value).ToString(GetMode() == DateMode.DATE ? date : GetMode() == DateMode.TIME ? "HH:mm" : date + GetDateTimeSeparator() + "HH:mm");
             SelectionStart = 0;
             JumpToSelectedFillable();
         }
@@ -806,6 +815,7 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
     
     protected override void OnMouseDown(MouseEventArgs e) 
     {
+        base.OnMouseDown(e);
         if (e.Button == MouseButtons.Left) 
         {
             JumpToSelectedFillable();
