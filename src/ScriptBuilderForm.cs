@@ -515,7 +515,9 @@ public sealed class ScriptBuilderForm: BaseForm
 	private void UpdateTotalLog(string strForm)
 	{
 		bool bDone = false;
-		while (!bDone)
+		// A failing update is tried three times at most, so a lasting error cannot hold the run.
+		int nAttempts = 0;
+		while (!bDone && nAttempts++ < 3)
 		{
 			string sQuery = string.Empty;
 			sQuery += StringResolver.GetString(-1066114922);
@@ -611,6 +613,7 @@ public sealed class ScriptBuilderForm: BaseForm
 		this.prgMain.Value++;
 		if (this.av())
 		{
+			this.tmrAuto.Stop();
 			base.Close();
 		}
 	}
