@@ -17,6 +17,11 @@ public sealed class ItemPickerForm : BaseForm
 
         string SQLString = string.Empty;
         DataTable dt = ConnectionState.ExecuteQuery(StringResolver.GetString(-1066128854) + ServerSettings.GetSelectedNodeText() + StringResolver.GetString(-1066128512), ref SQLString);
+        // A failed query leaves the list empty; the message says why.
+        if (!string.IsNullOrEmpty(SQLString))
+        {
+            MessageBox.Show(SQLString, ServerSettings.GetTitle(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
 
         SourceComboBox.Items.Clear();
         foreach (DataRow d in dt.Rows)
@@ -345,6 +350,10 @@ public sealed class ItemPickerForm : BaseForm
                      + GetSelectedSource().Replace("'", "''")
                      + StringResolver.GetString(-1066126904);
         DataTable dt = ConnectionState.ExecuteQuery(query, ref SQLString);
+        if (!string.IsNullOrEmpty(SQLString))
+        {
+            MessageBox.Show(SQLString, ServerSettings.GetTitle(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
 
         // Both lists are rebuilt for every source change, so entries already chosen from the
         // previous source are dropped.
@@ -352,9 +361,8 @@ public sealed class ItemPickerForm : BaseForm
         RightItems.Items.Clear();
         foreach (DataRow d in dt.Rows)
         {
-            // This direct cast throws if the column holds DBNull. The constructor's ToString would
-            // give an empty string instead.
-            ListViewItem item = new ListViewItem((string)d[StringResolver.GetString(-1066139252)]);
+            // ToString gives an empty name for DBNull, as in the constructor.
+            ListViewItem item = new ListViewItem(d[StringResolver.GetString(-1066139252)].ToString());
             LeftItems.Items.Add(item);
         }
     }

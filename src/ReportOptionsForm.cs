@@ -344,6 +344,7 @@ public sealed class ReportOptionsForm : BaseForm {
 		this.subcategoryComboBox.Size = new System.Drawing.Size(154, 21);
 		this.subcategoryComboBox.TabIndex = 3;
 		this.subcategoryComboBox.DropDown += new EventHandler(this.SubcategoryComboBox_DropDown);
+		this.categoryComboBox.SelectedIndexChanged += new EventHandler(this.CategoryComboBox_SelectedIndexChanged);
 		base.AutoScaleDimensions = new SizeF(6F, 13F);
 		this.CancelButton = this.cancelButton;
 		base.ClientSize = new Size(794, 532);
@@ -453,6 +454,11 @@ public sealed class ReportOptionsForm : BaseForm {
 		DataTable categoryTable = ConnectionState.ExecuteQuery(StringResolver.GetString(-1066128854) + ServerSettings.GetSelectedNodeText() + StringResolver.GetString(-1066128512), ref error);
 		DataTable rightTable = ConnectionState.ExecuteQuery(StringResolver.GetString(-1066134923) + ServerSettings.GetSelectedNodeText() + StringResolver.GetString(-1066128471), ref error);
 		DataTable leftTable = ConnectionState.ExecuteQuery(StringResolver.GetString(-1066134923) + ServerSettings.GetSelectedNodeText() + StringResolver.GetString(-1066128567), ref error);
+		// A failed query leaves its list empty; the message says why.
+		if(!string.IsNullOrEmpty(error)) {
+			MessageBox.Show(error, ServerSettings.GetTitle(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+		}
+
 		// Clearing first removes the designer's placeholder items, which have no subitems.
 		this.categoryComboBox.Items.Clear();
 		foreach(DataRow row in categoryTable.Rows) {
@@ -498,6 +504,11 @@ public sealed class ReportOptionsForm : BaseForm {
 		}
 	}
 
+	private void CategoryComboBox_SelectedIndexChanged(object sender, EventArgs e) {
+		// A subcategory belongs to one category, so a new category drops the chosen one.
+		this.subcategoryComboBox.Items.Clear();
+	}
+
 	private void SubcategoryComboBox_DropDown(object sender, EventArgs e) {
 		// Subcategories depend on the chosen category. They are queried each time the list opens,
 		// so they always match the current category.
@@ -508,6 +519,10 @@ public sealed class ReportOptionsForm : BaseForm {
 			// Doubling apostrophes keeps a category name inside the SQL string literal, so "A'B"
 			// is sent as "A''B".
 			DataTable subcategoryTable = ConnectionState.ExecuteQuery(StringResolver.GetString(-1066129247) + this.categoryComboBox.Text.Replace("'", "''") + StringResolver.GetString(-1066129341), ref error);
+			if(!string.IsNullOrEmpty(error)) {
+				MessageBox.Show(error, ServerSettings.GetTitle(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
+
 			this.subcategoryComboBox.Items.Clear();
 			foreach(DataRow row in subcategoryTable.Rows) {
 				this.subcategoryComboBox.Items.Add(row[StringResolver.GetString(-1066129290)].ToString());
