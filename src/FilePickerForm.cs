@@ -73,6 +73,7 @@ public sealed class FilePickerForm : BaseForm
             // The name field shows the base name, here report.
             nameTextBox.Text = System.IO.Path.GetFileNameWithoutExtension(fileTextBox.Text);
         }
+        dialog.Dispose();
     }
 
     private void OnBrowseOutputClick(object sender, System.EventArgs e)
@@ -87,6 +88,7 @@ public sealed class FilePickerForm : BaseForm
         {
             outputTextBox.Text = dialog.FileName;
         }
+        dialog.Dispose();
     }
 
     private void OnOkClick(object sender, System.EventArgs e)

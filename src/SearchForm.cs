@@ -34,6 +34,12 @@ public sealed class SearchForm: Form
         {
             components.Dispose();
         }
+        // The grid outlives this dialog, so its handlers come off here.
+        if (disposing && grid != null)
+        {
+            grid.MouseClick -= Grid_MouseClick;
+            grid.SelectionChanged -= Grid_SelectionChanged;
+        }
         base.Dispose(disposing);
     }
 

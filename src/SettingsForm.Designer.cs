@@ -228,9 +228,10 @@ partial class SettingsForm {
     private void btnBakupFile_Click(object sender, System.EventArgs e) {
         System.Windows.Forms.FolderBrowserDialog fn = new System.Windows.Forms.FolderBrowserDialog();
         fn.ShowNewFolderButton = true;
-        fn.ShowDialog();
-
-        txtDBLocation.Text = fn.SelectedPath;
+        if (fn.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
+            txtDBLocation.Text = fn.SelectedPath;
+        }
+        fn.Dispose();
     }
     private void btnSave_Click(object sender, System.EventArgs e) {
         if (string.IsNullOrEmpty(txtBakupFile.Text.Trim())) {
