@@ -23,24 +23,14 @@ public partial class BaseForm : System.Windows.Forms.Form
     }
 
     /// <summary>
-    /// Whether the dialog was accepted; every setter below writes this one flag.
+    /// Whether the dialog was accepted.
     /// </summary>
-    public bool av()
+    public bool IsAccepted()
     {
         return accepted;
     }
 
-    public void av(bool value)
-    {
-        accepted = value;
-    }
-
     public void SetAccepted(bool value)
-    {
-        accepted = value;
-    }
-
-    public void SetConfirmed(bool value)
     {
         accepted = value;
     }

@@ -307,7 +307,7 @@ public sealed class ItemPickerForm : BaseForm
             return false;
         }
 
-        av(true);
+        SetAccepted(true);
         return true;
     }
 

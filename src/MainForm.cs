@@ -90,7 +90,7 @@ public sealed partial class MainForm : BaseForm
     {
         SettingsForm2 form = new SettingsForm2();
         form.ShowDialog(this);
-        if (!form.av())
+        if (!form.IsAccepted())
         {
             // Drops what the bindings wrote while the dialog was open.
             eZTOols.Properties.Settings.Default.Reload();
@@ -196,7 +196,7 @@ public sealed partial class MainForm : BaseForm
     {
         SettingsForm form = new SettingsForm();
         form.ShowDialog(this);
-        if (form.av())
+        if (form.IsAccepted())
         {
             string error = string.Empty;
             ConnectionState.ExecuteQuery("BACKUP DATABASE @database TO DISK = @file", ref error,
@@ -210,7 +210,7 @@ public sealed partial class MainForm : BaseForm
     {
         FilePickerForm form = new FilePickerForm();
         form.ShowDialog(this);
-        if (form.av())
+        if (form.IsAccepted())
         {
             string error = string.Empty;
             ConnectionState.ExecuteQuery("EXEC sp_attach_db @dbname = @name, @filename1 = @data, @filename2 = @log", ref error,
@@ -236,7 +236,7 @@ public sealed partial class MainForm : BaseForm
     {
         ItemPickerForm picker = new ItemPickerForm();
         picker.ShowDialog(this);
-        if (picker.av())
+        if (picker.IsAccepted())
         {
             ShowResult(new ScriptBuilderForm(picker.GetRightItems(), picker.GetSelectedSource(), picker.GetIncludeFlag()));
         }
@@ -246,7 +246,7 @@ public sealed partial class MainForm : BaseForm
     {
         ReportOptionsForm options = new ReportOptionsForm();
         options.ShowDialog(this);
-        if (options.av())
+        if (options.IsAccepted())
         {
             ShowResult(new ScriptBuilderForm(options.GetLeftSelections(), options.GetRightSelections(), options.GetFlagValues(), options.GetCategoryName(), options.GetModeCode(), options.GetSubcategoryName(), options.GetStartDate(), options.GetEndDate()));
         }

@@ -498,8 +498,8 @@ public sealed class ReportOptionsForm : BaseForm {
 			MessageBox.Show(StringResolver.GetString(-1066129180), ServerSettings.GetTitle(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			return false;
 		} else {
-			// The dialog is marked confirmed only when all three checks pass.
-			this.SetConfirmed(true);
+			// The dialog is marked accepted only when all three checks pass.
+			this.SetAccepted(true);
 			return true;
 		}
 	}

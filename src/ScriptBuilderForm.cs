@@ -114,7 +114,7 @@ public sealed class ScriptBuilderForm: BaseForm
 		{
 			this.__objCheckValue = ConnectionState.rg(this.ConstructQueryForDocument());
 		}
-		this.av(true);
+		this.SetAccepted(true);
 	}
 
 	private string BuildCheckQuery(string strCheckItem)
@@ -611,7 +611,7 @@ public sealed class ScriptBuilderForm: BaseForm
 			this.prgMain.Value = 0;
 		}
 		this.prgMain.Value++;
-		if (this.av())
+		if (this.IsAccepted())
 		{
 			this.tmrAuto.Stop();
 			base.Close();

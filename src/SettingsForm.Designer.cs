@@ -246,7 +246,7 @@ partial class SettingsForm {
             System.Windows.Forms.MessageBox.Show("DIrectory Tidak Terdaftar.", ServerSettings.GetTitle(), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             return;
         }
-        av(true);
+        SetAccepted(true);
         SetName(txtBakupFile.Text.Trim());
         SetFolderPath(txtDBLocation.Text.Trim());
         this.Close();

@@ -31,7 +31,7 @@ public sealed partial class SettingsForm2 : BaseForm
         // Validating every control writes the value still being edited to the settings, as Enter
         // accepts without leaving the box.
         ValidateChildren();
-        av(true);
+        SetAccepted(true);
         Close();
     }
 
