@@ -14,7 +14,7 @@ public static class ConnectionState
     private static System.Data.SqlClient.SqlConnection connection = null;
     private static int count = 0;
     /// <summary>
-    /// Values of the script entries that ev and ew build, bound to the next command that runs.
+    /// Values of the script entries that FolderEntry and CheckItemEntry build, bound to the next command that runs.
     /// </summary>
     private static List<SqlParameter> entryParameters = new List<SqlParameter>();
 
@@ -60,7 +60,7 @@ public static class ConnectionState
     /// Runs a query and returns the first column of its first row; null on failure, with error
     /// holding the message.
     /// </summary>
-    public static object ev(string query, ref string error)
+    public static object ExecuteScalar(string query, ref string error)
     {
         try
         {
@@ -76,7 +76,7 @@ public static class ConnectionState
     /// <summary>
     /// Runs a script with @FolderName, @StartDate and @EndDate bound and returns its result sets.
     /// </summary>
-    public static DataSet ev(string query, string folderName, DateTime startDate, DateTime endDate)
+    public static DataSet ExecuteScript(string query, string folderName, DateTime startDate, DateTime endDate)
     {
         return RunScript(query, new SqlParameter("@FolderName", folderName), new SqlParameter("@StartDate", startDate), new SqlParameter("@EndDate", endDate));
     }
@@ -84,7 +84,7 @@ public static class ConnectionState
     /// <summary>
     /// Runs a script and returns its result sets.
     /// </summary>
-    public static DataSet rg(string query)
+    public static DataSet ExecuteScript(string query)
     {
         return RunScript(query);
     }
@@ -92,7 +92,7 @@ public static class ConnectionState
     /// <summary>
     /// Runs a command; true when it succeeded.
     /// </summary>
-    public static bool ew(string query)
+    public static bool ExecuteNonQuery(string query)
     {
         try
         {
@@ -108,7 +108,7 @@ public static class ConnectionState
     /// <summary>
     /// The script entry for one folder: a row of the given values.
     /// </summary>
-    public static string ev(string database, string type, string key, int moduleId, string value)
+    public static string FolderEntry(string database, string type, string key, int moduleId, string value)
     {
         return BuildEntry("FolderKey", database, type, key, moduleId, value);
     }
@@ -116,7 +116,7 @@ public static class ConnectionState
     /// <summary>
     /// The script entry for one check item: a row of the given values.
     /// </summary>
-    public static string ew(string database, string type, string item, int moduleId, string value)
+    public static string CheckItemEntry(string database, string type, string item, int moduleId, string value)
     {
         return BuildEntry("CheckItem", database, type, item, moduleId, value);
     }

@@ -98,13 +98,13 @@ public sealed class ScriptBuilderForm: BaseForm
 			}
 			else
 			{
-				this.__objCheckValue = ConnectionState.ev(this.__strInitQuery, ref strError);
+				this.__objCheckValue = ConnectionState.ExecuteScalar(this.__strInitQuery, ref strError);
 			}
 			this.__strCheckError = strError;
 		}
 		else if (this.__nCheckType == 1)
 		{
-			this.__objCheckValue = ConnectionState.ev(this.ConstructQuery(), this.__strQuery1, this.__dtStartDate, this.__dtEndDate);
+			this.__objCheckValue = ConnectionState.ExecuteScript(this.ConstructQuery(), this.__strQuery1, this.__dtStartDate, this.__dtEndDate);
 		}
 		else if (this.__nCheckType == 2)
 		{
@@ -112,14 +112,14 @@ public sealed class ScriptBuilderForm: BaseForm
 		}
 		else if (this.__nCheckType == 3)
 		{
-			this.__objCheckValue = ConnectionState.rg(this.ConstructQueryForDocument());
+			this.__objCheckValue = ConnectionState.ExecuteScript(this.ConstructQueryForDocument());
 		}
 		this.SetAccepted(true);
 	}
 
 	private string BuildCheckQuery(string strCheckItem)
 	{
-		return StringResolver.GetString(-1066125958) + ConnectionState.ew(ServerSettings.GetSelectedNodeText(), this.__strQuery, strCheckItem, this.__nModuleID, StringResolver.GetString(-1066115602));
+		return StringResolver.GetString(-1066125958) + ConnectionState.CheckItemEntry(ServerSettings.GetSelectedNodeText(), this.__strQuery, strCheckItem, this.__nModuleID, StringResolver.GetString(-1066115602));
 	}
 
 	private string BuildRuleSelect(string strColumn, string strRuleKeys, string strCodeColumn)
@@ -142,7 +142,7 @@ public sealed class ScriptBuilderForm: BaseForm
 				}
 				else
 				{
-					sQuery += StringResolver.GetString(-1066125958) + ConnectionState.ev(ServerSettings.GetSelectedNodeText(), this.__strQuery, dictionaryEntry.Key.ToString(), this.__nModuleID, dictionaryEntry.Value.ToString());
+					sQuery += StringResolver.GetString(-1066125958) + ConnectionState.FolderEntry(ServerSettings.GetSelectedNodeText(), this.__strQuery, dictionaryEntry.Key.ToString(), this.__nModuleID, dictionaryEntry.Value.ToString());
 				}
 			}
 		}
@@ -153,8 +153,8 @@ public sealed class ScriptBuilderForm: BaseForm
 			sQuery += StringResolver.GetString(-1066124580) + this.__strQuery + StringResolver.GetString(-1066124568)
 				+ ((this.__nModuleID == 3) ? StringResolver.GetString(-1066124681) + ServerSettings.GetSelectedNodeText() + StringResolver.GetString(-1066124785) : string.Empty);
 			sQuery += StringResolver.GetString(-1066124739) + this.__strQuery + StringResolver.GetString(-1066124294);
-			sQuery += StringResolver.GetString(-1066125958) + ConnectionState.ew(ServerSettings.GetSelectedNodeText(), this.__strQuery, StringResolver.GetString(-1066124372), this.__nModuleID, StringResolver.GetString(-1066124453));
-			sQuery += StringResolver.GetString(-1066125958) + ConnectionState.ew(ServerSettings.GetSelectedNodeText(), this.__strQuery, StringResolver.GetString(-1066124426), this.__nModuleID, StringResolver.GetString(-1066124446));
+			sQuery += StringResolver.GetString(-1066125958) + ConnectionState.CheckItemEntry(ServerSettings.GetSelectedNodeText(), this.__strQuery, StringResolver.GetString(-1066124372), this.__nModuleID, StringResolver.GetString(-1066124453));
+			sQuery += StringResolver.GetString(-1066125958) + ConnectionState.CheckItemEntry(ServerSettings.GetSelectedNodeText(), this.__strQuery, StringResolver.GetString(-1066124426), this.__nModuleID, StringResolver.GetString(-1066124446));
 			sQuery += StringResolver.GetString(-1066124484) + ServerSettings.GetSelectedNodeText() + StringResolver.GetString(-1066124500);
 			sQuery += StringResolver.GetString(-1066125103);
 			sQuery += StringResolver.GetString(-1066125166);
@@ -478,7 +478,7 @@ public sealed class ScriptBuilderForm: BaseForm
 				{
 					sQuery += StringResolver.GetString(-1066114081) + dictionaryEntry.Key.ToString() + StringResolver.GetString(-1066114112);
 				}
-				sQuery += StringResolver.GetString(-1066125958) + ConnectionState.ev(ServerSettings.GetSelectedNodeText(), this.__strQuery, dictionaryEntry.Key.ToString(), 1, string.Empty);
+				sQuery += StringResolver.GetString(-1066125958) + ConnectionState.FolderEntry(ServerSettings.GetSelectedNodeText(), this.__strQuery, dictionaryEntry.Key.ToString(), 1, string.Empty);
 				if (this.__bDocumentOutdated)
 				{
 					sQuery += StringResolver.GetString(-1066114081) + dictionaryEntry.Key.ToString() + StringResolver.GetString(-1066114068);
@@ -509,7 +509,7 @@ public sealed class ScriptBuilderForm: BaseForm
 				strQuery += StringResolver.GetString(-1066114835) + dataRow[StringResolver.GetString(-1066114868)].ToString();
 			}
 		}
-		ConnectionState.ew(strQuery);
+		ConnectionState.ExecuteNonQuery(strQuery);
 	}
 
 	private void UpdateTotalLog(string strForm)
@@ -531,7 +531,7 @@ public sealed class ScriptBuilderForm: BaseForm
 			sQuery += StringResolver.GetString(-1066113059) + strForm + StringResolver.GetString(-1066113028);
 			sQuery += StringResolver.GetString(-1066113140);
 			sQuery += StringResolver.GetString(-1066133443);
-			bDone = ConnectionState.ew(sQuery);
+			bDone = ConnectionState.ExecuteNonQuery(sQuery);
 
 			sQuery = string.Empty;
 			sQuery += StringResolver.GetString(-1066114922);
@@ -548,11 +548,11 @@ public sealed class ScriptBuilderForm: BaseForm
 			sQuery += StringResolver.GetString(-1066133443);
 			if (bDone)
 			{
-				bDone = ConnectionState.ew(sQuery);
+				bDone = ConnectionState.ExecuteNonQuery(sQuery);
 			}
 			else
 			{
-				ConnectionState.ew(sQuery);
+				ConnectionState.ExecuteNonQuery(sQuery);
 			}
 		}
 	}
@@ -583,7 +583,7 @@ public sealed class ScriptBuilderForm: BaseForm
 		sQuery += StringResolver.GetString(-1066112796);
 		sQuery += StringResolver.GetString(-1066112882);
 		sQuery += StringResolver.GetString(-1066133443);
-		ConnectionState.ew(sQuery);
+		ConnectionState.ExecuteNonQuery(sQuery);
 
 		sQuery = string.Empty;
 		sQuery += StringResolver.GetString(-1066113232) + strForm + StringResolver.GetString(-1066113838) + strForm + StringResolver.GetString(-1066113863);
@@ -594,7 +594,7 @@ public sealed class ScriptBuilderForm: BaseForm
 		sQuery += StringResolver.GetString(-1066112970) + strForm + StringResolver.GetString(-1066112568);
 		sQuery += StringResolver.GetString(-1066112772);
 		sQuery += StringResolver.GetString(-1066133443);
-		ConnectionState.ew(sQuery);
+		ConnectionState.ExecuteNonQuery(sQuery);
 	}
 
 	private void ScriptBuilderForm_Load(object sender, EventArgs e)

@@ -15,23 +15,23 @@ public class ConnectionStateTests
         string valueError = string.Empty;
 
         DataTable table = ConnectionState.ExecuteQuery("SELECT name FROM sys.databases", ref tableError);
-        object value = ConnectionState.ev("SELECT 1", ref valueError);
+        object value = ConnectionState.ExecuteScalar("SELECT 1", ref valueError);
 
         Assert.Empty(table.Rows);
         Assert.NotEqual(string.Empty, tableError);
         Assert.Null(value);
         Assert.NotEqual(string.Empty, valueError);
-        Assert.False(ConnectionState.ew("SELECT 1"));
-        Assert.Empty(ConnectionState.rg("SELECT 1").Tables);
-        Assert.Empty(ConnectionState.ev("SELECT @FolderName", "A", DateTime.Today, DateTime.Today).Tables);
+        Assert.False(ConnectionState.ExecuteNonQuery("SELECT 1"));
+        Assert.Empty(ConnectionState.ExecuteScript("SELECT 1").Tables);
+        Assert.Empty(ConnectionState.ExecuteScript("SELECT @FolderName", "A", DateTime.Today, DateTime.Today).Tables);
         Assert.False(ConnectionState.IsConnected());
     }
 
     [Fact]
     public void ScriptEntriesCarryTheirValuesAsParameters()
     {
-        string folder = ConnectionState.ev("Sales", "Reports", "O'Brien", 3, "Value'1");
-        string item = ConnectionState.ew("Sales", "Reports", "Total", 2, "Sum");
+        string folder = ConnectionState.FolderEntry("Sales", "Reports", "O'Brien", 3, "Value'1");
+        string item = ConnectionState.CheckItemEntry("Sales", "Reports", "Total", 2, "Sum");
 
         Assert.DoesNotContain("O'Brien", folder);
         Assert.DoesNotContain("Value'1", folder);
