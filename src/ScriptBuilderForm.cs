@@ -11,7 +11,7 @@ public sealed class ScriptBuilderForm: BaseForm
 	private bool __bDocumentOutdated;
 	private string __strInitQuery;
 	private string __strQuery;
-	private string __strQuery1;
+	private string __strFolderName;
 	private DateTime __dtStartDate;
 	private DateTime __dtEndDate;
 	private int __nModuleID;
@@ -39,7 +39,7 @@ public sealed class ScriptBuilderForm: BaseForm
 		this.InitializeComponent();
 		this.__nCheckType = 1;
 		this.__strQuery = strTypeFolder;
-		this.__strQuery1 = strFolderName;
+		this.__strFolderName = strFolderName;
 		this.__dtStartDate = dtStartDate;
 		this.__dtEndDate = dtEndDate;
 		this.__nModuleID = nType;
@@ -104,7 +104,7 @@ public sealed class ScriptBuilderForm: BaseForm
 		}
 		else if (this.__nCheckType == 1)
 		{
-			this.__objCheckValue = ConnectionState.ExecuteScript(this.ConstructQuery(), this.__strQuery1, this.__dtStartDate, this.__dtEndDate);
+			this.__objCheckValue = ConnectionState.ExecuteScript(this.ConstructQuery(), this.__strFolderName, this.__dtStartDate, this.__dtEndDate);
 		}
 		else if (this.__nCheckType == 2)
 		{
