@@ -46,7 +46,7 @@ public sealed partial class MainForm : BaseForm
         this.Height = ServerSettings.GetServerFormHeight();
         // Must use the same flag mapping as the write in OnClosed, or the state flips on every
         // restart.
-        WindowState = ServerSettings.IsServerWindowMaximized() ? System.Windows.Forms.FormWindowState.Normal : System.Windows.Forms.FormWindowState.Maximized;
+        WindowState = ServerSettings.IsServerWindowNormal() ? System.Windows.Forms.FormWindowState.Normal : System.Windows.Forms.FormWindowState.Maximized;
     }
 
     protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, System.Windows.Forms.Keys keyData)
@@ -69,7 +69,7 @@ public sealed partial class MainForm : BaseForm
     {
         // Read before base.OnClosed, while the form still reports its final bounds. A maximized
         // window stores its maximized Width and Height.
-        ServerSettings.SetServerFormMaximized(WindowState == System.Windows.Forms.FormWindowState.Normal);
+        ServerSettings.SetServerFormNormal(WindowState == System.Windows.Forms.FormWindowState.Normal);
         ServerSettings.SetServerFormWidth(this.Width);
         ServerSettings.SetServerFormHeight(this.Height);
         // Sizes and state persist only once SaveSettings has run.

@@ -10,7 +10,7 @@ public static class ServerSettings
     /// <summary>
     /// Held in memory only; GetSelectedNodeText fails until a node has been set.
     /// </summary>
-    private static TreeNode _selectedtv;
+    private static TreeNode _selectedNode;
     private static string _title = StringResolver.GetString(-1066111762);
     /// <summary>
     /// Kept out of the saved settings and starts empty. While empty, RunConnectionCommand builds a
@@ -34,55 +34,55 @@ public static class ServerSettings
     }
 
     /// <summary>
-    /// Reads the same setting as IsServerWindowMaximized, so the two pairs of accessors cannot hold
+    /// Reads the same setting as IsServerWindowNormal, so the two pairs of accessors cannot hold
     /// different values.
     /// </summary>
-    public static bool IsServerFormMaximized()
+    public static bool IsServerFormNormal()
     {
-        return Sett().ServerFormWindowState;
+        return Settings().ServerFormWindowState;
     }
 
-    public static void SetServerFormMaximized(bool value)
+    public static void SetServerFormNormal(bool value)
     {
-        Sett().ServerFormWindowState = value;
+        Settings().ServerFormWindowState = value;
     }
 
     public static int GetServerFormWidth()
     {
-        return Sett().ServerFormWidth;
+        return Settings().ServerFormWidth;
     }
 
     public static void SetServerFormWidth(int value)
     {
-        Sett().ServerFormWidth = value;
+        Settings().ServerFormWidth = value;
     }
 
     public static int GetServerFormHeight()
     {
-        return Sett().ServerFormHeight;
+        return Settings().ServerFormHeight;
     }
 
     public static void SetServerFormHeight(int value)
     {
-        Sett().ServerFormHeight = value;
+        Settings().ServerFormHeight = value;
     }
 
     public static TreeNode GetSelectedNode()
     {
-        return _selectedtv;
+        return _selectedNode;
     }
 
     public static void SetSelectedNode(TreeNode value)
     {
-        _selectedtv = value;
+        _selectedNode = value;
     }
 
     public static string GetSelectedNodeText()
     {
-        return GetSelectedNode().Text.ToString();
+        return GetSelectedNode().Text;
     }
 
-    private static eZTOols.Properties.Settings Sett()
+    private static eZTOols.Properties.Settings Settings()
     {
         return eZTOols.Properties.Settings.Default;
     }
@@ -92,57 +92,57 @@ public static class ServerSettings
     /// </summary>
     public static void SaveSettings()
     {
-        Sett().Save();
+        Settings().Save();
     }
 
-    public static bool IsServerWindowMaximized()
+    public static bool IsServerWindowNormal()
     {
-        return Sett().ServerFormWindowState;
+        return Settings().ServerFormWindowState;
     }
 
-    public static void SetServerWindowMaximized(bool value)
+    public static void SetServerWindowNormal(bool value)
     {
-        Sett().ServerFormWindowState = value;
+        Settings().ServerFormWindowState = value;
     }
 
     public static string GetServerName()
     {
-        return Sett().ServerName;
+        return Settings().ServerName;
     }
 
     public static void SetServerName(string value)
     {
-        Sett().ServerName = value;
+        Settings().ServerName = value;
     }
 
     public static int GetAuthenticationMode()
     {
-        return Sett().ServerAuthentication;
+        return Settings().ServerAuthentication;
     }
 
     public static void SetAuthenticationMode(int value)
     {
-        Sett().ServerAuthentication = value;
+        Settings().ServerAuthentication = value;
     }
 
     public static string GetUserName()
     {
-        return Sett().ServerUserName;
+        return Settings().ServerUserName;
     }
 
     public static void SetUserName(string value)
     {
-        Sett().ServerUserName = value;
+        Settings().ServerUserName = value;
     }
 
     public static string GetPassword()
     {
-        return Sett().ServerPassword;
+        return Settings().ServerPassword;
     }
 
     public static void SetPassword(string value)
     {
-        Sett().ServerPassword = value;
+        Settings().ServerPassword = value;
     }
 
     public static string GetDatabaseName()
