@@ -1,20 +1,20 @@
 public sealed class FilePickerForm : BaseForm
 {
-    private string sourcePath;
-    private string targetPath;
-    private string outputPath;
+    private string databaseName;
+    private string dataFilePath;
+    private string logFilePath;
     private System.ComponentModel.IContainer components;
     private StyledTextBox nameTextBox;
     private TextLabel nameLabel;
-    private TextLabel fileLabel;
-    private StyledTextBox fileTextBox;
+    private TextLabel dataFileLabel;
+    private StyledTextBox dataFileTextBox;
     private TextLabel separatorLabel;
     private PlainButton okButton;
     private PlainButton cancelButton;
-    private PlainButton browseFileButton;
-    private TextLabel outputLabel;
-    private StyledTextBox outputTextBox;
-    private PlainButton browseOutputButton;
+    private PlainButton browseDataFileButton;
+    private TextLabel logFileLabel;
+    private StyledTextBox logFileTextBox;
+    private PlainButton browseLogFileButton;
     private TextLabel titleLabel;
     private TextLabel descriptionLabel;
     private TextLabel headerLabel;
@@ -25,37 +25,37 @@ public sealed class FilePickerForm : BaseForm
         InitializeComponent();
     }
 
-    public string SourcePath()
+    public string DatabaseName()
     {
-        return sourcePath;
+        return databaseName;
     }
 
-    public void SourcePath(string value)
+    public void DatabaseName(string value)
     {
-        sourcePath = value;
+        databaseName = value;
     }
 
-    public string TargetPath()
+    public string DataFilePath()
     {
-        return targetPath;
+        return dataFilePath;
     }
 
-    public void TargetPath(string value)
+    public void DataFilePath(string value)
     {
-        targetPath = value;
+        dataFilePath = value;
     }
 
-    public string OutputPath()
+    public string LogFilePath()
     {
-        return outputPath;
+        return logFilePath;
     }
 
-    public void OutputPath(string value)
+    public void LogFilePath(string value)
     {
-        outputPath = value;
+        logFilePath = value;
     }
 
-    private void OnBrowseFileClick(object sender, System.EventArgs e)
+    private void OnBrowseDataFileClick(object sender, System.EventArgs e)
     {
         System.Windows.Forms.OpenFileDialog dialog = new System.Windows.Forms.OpenFileDialog();
         dialog.InitialDirectory = string.Empty;
@@ -65,28 +65,28 @@ public sealed class FilePickerForm : BaseForm
         // On cancel FileName stays empty, so this check leaves all three fields unchanged.
         if (!string.IsNullOrEmpty(dialog.FileName))
         {
-            fileTextBox.Text = dialog.FileName;
-            // The output path is the input folder, a fixed part, the upper-cased base name, then
-            // another fixed part. For C:\data\report.csv the folder is C:\data and the name is
-            // REPORT.
-            outputTextBox.Text = System.IO.Path.GetDirectoryName(fileTextBox.Text) + StringResolver.GetString(-1066130939) + System.IO.Path.GetFileNameWithoutExtension(fileTextBox.Text).ToUpper() + StringResolver.GetString(-1066130883);
-            // The name field shows the base name, here report.
-            nameTextBox.Text = System.IO.Path.GetFileNameWithoutExtension(fileTextBox.Text);
+            dataFileTextBox.Text = dialog.FileName;
+            // The log file path is the data file's folder, a fixed part, the upper-cased base name,
+            // then another fixed part. For C:\data\sales.mdf the folder is C:\data and the name is
+            // SALES.
+            logFileTextBox.Text = System.IO.Path.GetDirectoryName(dataFileTextBox.Text) + StringResolver.GetString(-1066130939) + System.IO.Path.GetFileNameWithoutExtension(dataFileTextBox.Text).ToUpper() + StringResolver.GetString(-1066130883);
+            // The name field shows the base name, here sales.
+            nameTextBox.Text = System.IO.Path.GetFileNameWithoutExtension(dataFileTextBox.Text);
         }
         dialog.Dispose();
     }
 
-    private void OnBrowseOutputClick(object sender, System.EventArgs e)
+    private void OnBrowseLogFileClick(object sender, System.EventArgs e)
     {
         System.Windows.Forms.OpenFileDialog dialog = new System.Windows.Forms.OpenFileDialog();
         dialog.InitialDirectory = string.Empty;
         dialog.Filter = StringResolver.GetString(-1066130900);
         dialog.CheckFileExists = true;
         dialog.ShowDialog();
-        // On cancel the output field keeps its previous value.
+        // On cancel the log file field keeps its previous value.
         if (!string.IsNullOrEmpty(dialog.FileName))
         {
-            outputTextBox.Text = dialog.FileName;
+            logFileTextBox.Text = dialog.FileName;
         }
         dialog.Dispose();
     }
@@ -100,13 +100,13 @@ public sealed class FilePickerForm : BaseForm
             return;
         }
         // The emptiness check comes first so File.Exists is never given a blank path.
-        if (string.IsNullOrEmpty(fileTextBox.Text) || string.IsNullOrEmpty(outputTextBox.Text))
+        if (string.IsNullOrEmpty(dataFileTextBox.Text) || string.IsNullOrEmpty(logFileTextBox.Text))
         {
             System.Windows.Forms.MessageBox.Show(StringResolver.GetString(-1066130552), ServerSettings.GetTitle(), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
             return;
         }
-        // Both the input and the output file must already exist on disk; no file is created here.
-        if (!System.IO.File.Exists(fileTextBox.Text) || !System.IO.File.Exists(outputTextBox.Text))
+        // Both the data and the log file must already exist on disk; no file is created here.
+        if (!System.IO.File.Exists(dataFileTextBox.Text) || !System.IO.File.Exists(logFileTextBox.Text))
         {
             System.Windows.Forms.MessageBox.Show(StringResolver.GetString(-1066130593), ServerSettings.GetTitle(), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
             return;
@@ -114,9 +114,9 @@ public sealed class FilePickerForm : BaseForm
         // Accepted is set and all three values stored before Close, so the caller reads them after
         // the dialog returns. Cancel closes without setting them.
         SetAccepted(true);
-        SourcePath(nameTextBox.Text);
-        TargetPath(fileTextBox.Text);
-        OutputPath(outputTextBox.Text);
+        DatabaseName(nameTextBox.Text);
+        DataFilePath(dataFileTextBox.Text);
+        LogFilePath(logFileTextBox.Text);
         Close();
    }
 
@@ -138,15 +138,15 @@ public sealed class FilePickerForm : BaseForm
     {
         nameTextBox = new StyledTextBox();
         nameLabel = new TextLabel();
-        fileLabel = new TextLabel();
-        fileTextBox = new StyledTextBox();
+        dataFileLabel = new TextLabel();
+        dataFileTextBox = new StyledTextBox();
         separatorLabel = new TextLabel();
         okButton = new PlainButton();
         cancelButton = new PlainButton();
-        browseFileButton = new PlainButton();
-        outputLabel = new TextLabel();
-        outputTextBox = new StyledTextBox();
-        browseOutputButton = new PlainButton();
+        browseDataFileButton = new PlainButton();
+        logFileLabel = new TextLabel();
+        logFileTextBox = new StyledTextBox();
+        browseLogFileButton = new PlainButton();
         titleLabel = new TextLabel();
         descriptionLabel = new TextLabel();
         headerLabel = new TextLabel();
@@ -166,19 +166,19 @@ public sealed class FilePickerForm : BaseForm
         nameLabel.Size = new System.Drawing.Size(89, 13);
         nameLabel.TabIndex = 4;
         nameLabel.Text = StringResolver.GetString(-1066130646);
-        fileLabel.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-        fileLabel.AutoSize = true;
-        fileLabel.Location = new System.Drawing.Point(12, 152);
-        fileLabel.Name = StringResolver.GetString(-1066131261);
-        fileLabel.Size = new System.Drawing.Size(60, 13);
-        fileLabel.TabIndex = 6;
-        fileLabel.Text = StringResolver.GetString(-1066138712);
-        fileTextBox.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-        fileTextBox.Font = new System.Drawing.Font(StringResolver.GetString(-1066137992), 10.0f);
-        fileTextBox.Location = new System.Drawing.Point(15, 168);
-        fileTextBox.Name = StringResolver.GetString(-1066131216);
-        fileTextBox.Size = new System.Drawing.Size(408, 23);
-        fileTextBox.TabIndex = 8;
+        dataFileLabel.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+        dataFileLabel.AutoSize = true;
+        dataFileLabel.Location = new System.Drawing.Point(12, 152);
+        dataFileLabel.Name = StringResolver.GetString(-1066131261);
+        dataFileLabel.Size = new System.Drawing.Size(60, 13);
+        dataFileLabel.TabIndex = 6;
+        dataFileLabel.Text = StringResolver.GetString(-1066138712);
+        dataFileTextBox.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+        dataFileTextBox.Font = new System.Drawing.Font(StringResolver.GetString(-1066137992), 10.0f);
+        dataFileTextBox.Location = new System.Drawing.Point(15, 168);
+        dataFileTextBox.Name = StringResolver.GetString(-1066131216);
+        dataFileTextBox.Size = new System.Drawing.Size(408, 23);
+        dataFileTextBox.TabIndex = 8;
         separatorLabel.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
         separatorLabel.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
         separatorLabel.Location = new System.Drawing.Point(12, 264);
@@ -201,35 +201,35 @@ public sealed class FilePickerForm : BaseForm
         cancelButton.Text = StringResolver.GetString(-1066137841);
         cancelButton.UseVisualStyleBackColor = true;
         cancelButton.Click += new System.EventHandler(OnCancelClick);
-        browseFileButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-        browseFileButton.Location = new System.Drawing.Point(393, 145);
-        browseFileButton.Name = StringResolver.GetString(-1066131231);
-        browseFileButton.Size = new System.Drawing.Size(30, 23);
-        browseFileButton.TabIndex = 7;
-        browseFileButton.Text = StringResolver.GetString(-1066138738);
-        browseFileButton.UseVisualStyleBackColor = true;
-        browseFileButton.Click += new System.EventHandler(OnBrowseFileClick);
-        outputLabel.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-        outputLabel.AutoSize = true;
-        outputLabel.Location = new System.Drawing.Point(12, 209);
-        outputLabel.Name = StringResolver.GetString(-1066131306);
-        outputLabel.Size = new System.Drawing.Size(59, 13);
-        outputLabel.TabIndex = 9;
-        outputLabel.Text = StringResolver.GetString(-1066131321);
-        outputTextBox.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-        outputTextBox.Font = new System.Drawing.Font(StringResolver.GetString(-1066137992), 10.0f);
-        outputTextBox.Location = new System.Drawing.Point(15, 225);
-        outputTextBox.Name = StringResolver.GetString(-1066131296);
-        outputTextBox.Size = new System.Drawing.Size(408, 23);
-        outputTextBox.TabIndex = 11;
-        browseOutputButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-        browseOutputButton.Location = new System.Drawing.Point(393, 202);
-        browseOutputButton.Name = StringResolver.GetString(-1066131375);
-        browseOutputButton.Size = new System.Drawing.Size(30, 23);
-        browseOutputButton.TabIndex = 10;
-        browseOutputButton.Text = StringResolver.GetString(-1066138738);
-        browseOutputButton.UseVisualStyleBackColor = true;
-        browseOutputButton.Click += new System.EventHandler(OnBrowseOutputClick);
+        browseDataFileButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+        browseDataFileButton.Location = new System.Drawing.Point(393, 145);
+        browseDataFileButton.Name = StringResolver.GetString(-1066131231);
+        browseDataFileButton.Size = new System.Drawing.Size(30, 23);
+        browseDataFileButton.TabIndex = 7;
+        browseDataFileButton.Text = StringResolver.GetString(-1066138738);
+        browseDataFileButton.UseVisualStyleBackColor = true;
+        browseDataFileButton.Click += new System.EventHandler(OnBrowseDataFileClick);
+        logFileLabel.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+        logFileLabel.AutoSize = true;
+        logFileLabel.Location = new System.Drawing.Point(12, 209);
+        logFileLabel.Name = StringResolver.GetString(-1066131306);
+        logFileLabel.Size = new System.Drawing.Size(59, 13);
+        logFileLabel.TabIndex = 9;
+        logFileLabel.Text = StringResolver.GetString(-1066131321);
+        logFileTextBox.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+        logFileTextBox.Font = new System.Drawing.Font(StringResolver.GetString(-1066137992), 10.0f);
+        logFileTextBox.Location = new System.Drawing.Point(15, 225);
+        logFileTextBox.Name = StringResolver.GetString(-1066131296);
+        logFileTextBox.Size = new System.Drawing.Size(408, 23);
+        logFileTextBox.TabIndex = 11;
+        browseLogFileButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+        browseLogFileButton.Location = new System.Drawing.Point(393, 202);
+        browseLogFileButton.Name = StringResolver.GetString(-1066131375);
+        browseLogFileButton.Size = new System.Drawing.Size(30, 23);
+        browseLogFileButton.TabIndex = 10;
+        browseLogFileButton.Text = StringResolver.GetString(-1066138738);
+        browseLogFileButton.UseVisualStyleBackColor = true;
+        browseLogFileButton.Click += new System.EventHandler(OnBrowseLogFileClick);
         titleLabel.AutoSize = true;
         titleLabel.BackColor = System.Drawing.Color.White;
         titleLabel.Font = new System.Drawing.Font(StringResolver.GetString(-1066139443), 8.25f, System.Drawing.FontStyle.Bold);
@@ -267,16 +267,16 @@ public sealed class FilePickerForm : BaseForm
         this.Controls.Add(descriptionLabel);
         this.Controls.Add(headerLabel);
         this.Controls.Add(headerSeparatorLabel);
-        this.Controls.Add(browseOutputButton);
-        this.Controls.Add(browseFileButton);
+        this.Controls.Add(browseLogFileButton);
+        this.Controls.Add(browseDataFileButton);
         this.Controls.Add(cancelButton);
         this.Controls.Add(okButton);
         this.Controls.Add(separatorLabel);
-        this.Controls.Add(outputTextBox);
-        this.Controls.Add(fileTextBox);
-        this.Controls.Add(outputLabel);
+        this.Controls.Add(logFileTextBox);
+        this.Controls.Add(dataFileTextBox);
+        this.Controls.Add(logFileLabel);
         this.Controls.Add(nameTextBox);
-        this.Controls.Add(fileLabel);
+        this.Controls.Add(dataFileLabel);
         this.Controls.Add(nameLabel);
         FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
         MaximizeBox = false;

@@ -214,9 +214,9 @@ public sealed partial class MainForm : BaseForm
         {
             string error = string.Empty;
             ConnectionState.ExecuteQuery("EXEC sp_attach_db @dbname = @name, @filename1 = @data, @filename2 = @log", ref error,
-                new System.Data.SqlClient.SqlParameter("@name", form.SourcePath()),
-                new System.Data.SqlClient.SqlParameter("@data", form.TargetPath()),
-                new System.Data.SqlClient.SqlParameter("@log", form.OutputPath()));
+                new System.Data.SqlClient.SqlParameter("@name", form.DatabaseName()),
+                new System.Data.SqlClient.SqlParameter("@data", form.DataFilePath()),
+                new System.Data.SqlClient.SqlParameter("@log", form.LogFilePath()));
             ShowError(error);
             ListDatabases();
         }
