@@ -201,7 +201,7 @@ public sealed partial class MainForm : BaseForm
             string error = string.Empty;
             ConnectionState.ExecuteQuery("BACKUP DATABASE @database TO DISK = @file", ref error,
                 new System.Data.SqlClient.SqlParameter("@database", ServerSettings.GetSelectedNodeText()),
-                new System.Data.SqlClient.SqlParameter("@file", System.IO.Path.Combine(form.GetFolderPath(), form.GetName())));
+                new System.Data.SqlClient.SqlParameter("@file", System.IO.Path.Combine(form.GetFolderPath(), form.GetFileName())));
             ShowError(error);
         }
     }

@@ -16,9 +16,9 @@ partial class SettingsForm {
     private TextLabel lblNamaLaporan;
     private TextLabel lblJudul2;
     private TextLabel lblJudul1;
-    private TextLabel ebb;
-    private string _username;
-    private string _database;
+    private TextLabel lblBevel1;
+    private string _fileName;
+    private string _folderPath;
 
     protected override void Dispose(bool disposing) {
         if (disposing && components != null) {
@@ -45,7 +45,7 @@ partial class SettingsForm {
         this.lblNamaLaporan = new TextLabel();
         this.lblJudul2 = new TextLabel();
         this.lblJudul1 = new TextLabel();
-        this.ebb = new TextLabel();
+        this.lblBevel1 = new TextLabel();
         this.SuspendLayout();
         // 
         // txtBakupFile
@@ -173,12 +173,12 @@ partial class SettingsForm {
         //
         // ------------------ ebBevel1 ------------------
         //
-        this.ebb.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-        this.ebb.Font = new System.Drawing.Font(StringResolver.GetString(-1066139111), 8.25F);
-        this.ebb.Location = new System.Drawing.Point(0, 81);
-        this.ebb.Name = "ebBevel1";
-        this.ebb.Size = new System.Drawing.Size(436, 2);
-        this.ebb.TabIndex = 3;
+        this.lblBevel1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+        this.lblBevel1.Font = new System.Drawing.Font(StringResolver.GetString(-1066139111), 8.25F);
+        this.lblBevel1.Location = new System.Drawing.Point(0, 81);
+        this.lblBevel1.Name = "ebBevel1";
+        this.lblBevel1.Size = new System.Drawing.Size(436, 2);
+        this.lblBevel1.TabIndex = 3;
         //
         // fmBakupDatabase
         //
@@ -187,7 +187,7 @@ partial class SettingsForm {
         this.Controls.Add(this.lblNamaLaporan);
         this.Controls.Add(this.lblJudul2);
         this.Controls.Add(this.lblJudul1);
-        this.Controls.Add(this.ebb);
+        this.Controls.Add(this.lblBevel1);
         this.Controls.Add(this.btnBakupFile);
         this.Controls.Add(this.btnCancel);
         this.Controls.Add(this.btnSave);
@@ -209,20 +209,20 @@ partial class SettingsForm {
     #endregion
     #pragma warning restore 1591
 
-    public string GetName() {
-        return _username;
+    public string GetFileName() {
+        return _fileName;
     }
 
-    public void SetName(string username) {
-        _username = username;
+    public void SetFileName(string fileName) {
+        _fileName = fileName;
     }
 
     public string GetFolderPath() {
-        return _database;
+        return _folderPath;
     }
 
-    public void SetFolderPath(string database) {
-        _database = database;
+    public void SetFolderPath(string folderPath) {
+        _folderPath = folderPath;
     }
 
     private void btnBakupFile_Click(object sender, System.EventArgs e) {
@@ -247,7 +247,7 @@ partial class SettingsForm {
             return;
         }
         SetAccepted(true);
-        SetName(txtBakupFile.Text.Trim());
+        SetFileName(txtBakupFile.Text.Trim());
         SetFolderPath(txtDBLocation.Text.Trim());
         this.Close();
     }
