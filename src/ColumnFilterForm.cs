@@ -11,7 +11,7 @@ public sealed class ColumnFilterForm : BaseForm
     /// <summary>
     /// Created on first use by designer components; stays null when none are added.
     /// </summary>
-    private IContainer components = (IContainer)null;
+    private IContainer components = null;
     private GroupBox gbValueLogic;
     private DateComboBox cmbText;
     private DateComboBox cmbText2;
@@ -84,8 +84,8 @@ public sealed class ColumnFilterForm : BaseForm
         this.gbValueLogic.SuspendLayout();
         this.SuspendLayout();
         this.gbValueLogic.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-        this.gbValueLogic.Controls.Add((Control)this.rbTextYes);
-        this.gbValueLogic.Controls.Add((Control)this.rbCharNo);
+        this.gbValueLogic.Controls.Add(this.rbTextYes);
+        this.gbValueLogic.Controls.Add(this.rbCharNo);
         this.gbValueLogic.Font = new Font(StringResolver.GetString(-1066139111), 8.25f);
         this.gbValueLogic.Location = new Point(13, 5);
         this.gbValueLogic.Name = StringResolver.GetString(-1066127869);
@@ -114,34 +114,30 @@ public sealed class ColumnFilterForm : BaseForm
         this.cmbText.AllowDrop = true;
         this.cmbText.DropDownStyle = ComboBoxStyle.DropDownList;
         this.cmbText.Font = new Font(StringResolver.GetString(-1066139111), 8.25f);
-        ComboBox.ObjectCollection items = this.cmbText.Items;
-        object[] values = new object[8];
-        values[0] = (object)StringResolver.GetString(-1066127450);
-        values[1] = (object)StringResolver.GetString(-1066127543);
-        values[2] = (object)StringResolver.GetString(-1066127495);
-        values[3] = (object)StringResolver.GetString(-1066127590);
-        values[4] = (object)StringResolver.GetString(-1066127575);
-        values[5] = (object)StringResolver.GetString(-1066128182);
-        values[6] = (object)StringResolver.GetString(-1066128231);
-        values[7] = (object)StringResolver.GetString(-1066128256);
-        items.AddRange(values);
+        this.cmbText.Items.AddRange(new object[] {
+            StringResolver.GetString(-1066127450),
+            StringResolver.GetString(-1066127543),
+            StringResolver.GetString(-1066127495),
+            StringResolver.GetString(-1066127590),
+            StringResolver.GetString(-1066127575),
+            StringResolver.GetString(-1066128182),
+            StringResolver.GetString(-1066128231),
+            StringResolver.GetString(-1066128256)});
         this.cmbText.Location = new Point(12, 86);
         this.cmbText.Name = StringResolver.GetString(-1066128219);
         this.cmbText.Size = new Size(157, 22);
         this.cmbText.TabIndex = 1;
         this.cmbText2.DropDownStyle = ComboBoxStyle.DropDownList;
         this.cmbText2.Font = new Font(StringResolver.GetString(-1066139111), 8.25f);
-        ComboBox.ObjectCollection items2 = this.cmbText2.Items;
-        object[] values2 = new object[8];
-        values2[0] = (object)StringResolver.GetString(-1066127450);
-        values2[1] = (object)StringResolver.GetString(-1066127543);
-        values2[2] = (object)StringResolver.GetString(-1066127495);
-        values2[3] = (object)StringResolver.GetString(-1066127590);
-        values2[4] = (object)StringResolver.GetString(-1066127575);
-        values2[5] = (object)StringResolver.GetString(-1066128182);
-        values2[6] = (object)StringResolver.GetString(-1066128231);
-        values2[7] = (object)StringResolver.GetString(-1066128256);
-        items2.AddRange(values2);
+        this.cmbText2.Items.AddRange(new object[] {
+            StringResolver.GetString(-1066127450),
+            StringResolver.GetString(-1066127543),
+            StringResolver.GetString(-1066127495),
+            StringResolver.GetString(-1066127590),
+            StringResolver.GetString(-1066127575),
+            StringResolver.GetString(-1066128182),
+            StringResolver.GetString(-1066128231),
+            StringResolver.GetString(-1066128256)});
         this.cmbText2.Location = new Point(12, 158);
         this.cmbText2.Name = StringResolver.GetString(-1066128318);
         this.cmbText2.Size = new Size(157, 22);
@@ -228,38 +224,38 @@ public sealed class ColumnFilterForm : BaseForm
         this.AutoScaleDimensions = new SizeF(6f, 13f);
         this.AutoScaleMode = AutoScaleMode.Font;
         this.ClientSize = new Size(452, 224);
-        this.Controls.Add((Control)this.btnCancel);
-        this.Controls.Add((Control)this.btnOK);
-        this.Controls.Add((Control)this.txtDateExpression);
-        this.Controls.Add((Control)this.txtDate);
-        this.Controls.Add((Control)this.txtTextExpression);
-        this.Controls.Add((Control)this.txtText);
-        this.Controls.Add((Control)this.txtBoolExpression);
-        this.Controls.Add((Control)this.txtBool);
-        this.Controls.Add((Control)this.rbCharYes);
-        this.Controls.Add((Control)this.rbCharExpression);
-        this.Controls.Add((Control)this.rbCharValue);
-        this.Controls.Add((Control)this.cmbText2);
-        this.Controls.Add((Control)this.cmbText);
-        this.Controls.Add((Control)this.gbValueLogic);
+        this.Controls.Add(this.btnCancel);
+        this.Controls.Add(this.btnOK);
+        this.Controls.Add(this.txtDateExpression);
+        this.Controls.Add(this.txtDate);
+        this.Controls.Add(this.txtTextExpression);
+        this.Controls.Add(this.txtText);
+        this.Controls.Add(this.txtBoolExpression);
+        this.Controls.Add(this.txtBool);
+        this.Controls.Add(this.rbCharYes);
+        this.Controls.Add(this.rbCharExpression);
+        this.Controls.Add(this.rbCharValue);
+        this.Controls.Add(this.cmbText2);
+        this.Controls.Add(this.cmbText);
+        this.Controls.Add(this.gbValueLogic);
         this.MaximizeBox = false;
         this.MinimizeBox = false;
         this.Name = StringResolver.GetString(-1066128021);
         this.Text = StringResolver.GetString(-1066128110);
-        this.Controls.SetChildIndex((Control)this.gbValueLogic, 0);
-        this.Controls.SetChildIndex((Control)this.cmbText, 0);
-        this.Controls.SetChildIndex((Control)this.cmbText2, 0);
-        this.Controls.SetChildIndex((Control)this.rbCharValue, 0);
-        this.Controls.SetChildIndex((Control)this.rbCharExpression, 0);
-        this.Controls.SetChildIndex((Control)this.rbCharYes, 0);
-        this.Controls.SetChildIndex((Control)this.txtBool, 0);
-        this.Controls.SetChildIndex((Control)this.txtBoolExpression, 0);
-        this.Controls.SetChildIndex((Control)this.txtText, 0);
-        this.Controls.SetChildIndex((Control)this.txtTextExpression, 0);
-        this.Controls.SetChildIndex((Control)this.txtDate, 0);
-        this.Controls.SetChildIndex((Control)this.txtDateExpression, 0);
-        this.Controls.SetChildIndex((Control)this.btnOK, 0);
-        this.Controls.SetChildIndex((Control)this.btnCancel, 0);
+        this.Controls.SetChildIndex(this.gbValueLogic, 0);
+        this.Controls.SetChildIndex(this.cmbText, 0);
+        this.Controls.SetChildIndex(this.cmbText2, 0);
+        this.Controls.SetChildIndex(this.rbCharValue, 0);
+        this.Controls.SetChildIndex(this.rbCharExpression, 0);
+        this.Controls.SetChildIndex(this.rbCharYes, 0);
+        this.Controls.SetChildIndex(this.txtBool, 0);
+        this.Controls.SetChildIndex(this.txtBoolExpression, 0);
+        this.Controls.SetChildIndex(this.txtText, 0);
+        this.Controls.SetChildIndex(this.txtTextExpression, 0);
+        this.Controls.SetChildIndex(this.txtDate, 0);
+        this.Controls.SetChildIndex(this.txtDateExpression, 0);
+        this.Controls.SetChildIndex(this.btnOK, 0);
+        this.Controls.SetChildIndex(this.btnCancel, 0);
         this.gbValueLogic.ResumeLayout(false);
         this.gbValueLogic.PerformLayout();
         this.ResumeLayout(false);
@@ -308,9 +304,9 @@ public sealed class ColumnFilterForm : BaseForm
         return this.IsOK;
     }
 
-    public void SetApplied(bool stav)
+    public void SetApplied(bool value)
     {
-        this.IsOK = stav;
+        this.IsOK = value;
     }
 
     /// <summary>
@@ -329,7 +325,7 @@ public sealed class ColumnFilterForm : BaseForm
             // the same kind gets one term.
             if (this.rbCharNo.Checked)
             {
-                filter += string.Format(StringResolver.GetString(-1066128073), (object)this.dgvColumn.DataPropertyName, (object)this.GetUCTextWithExpression(this.cmbText, this.GetUCValueExpression()));
+                filter += string.Format(StringResolver.GetString(-1066128073), this.dgvColumn.DataPropertyName, this.GetUCTextWithExpression(this.cmbText, this.GetUCValueExpression()));
             }
             else
             {
@@ -339,7 +335,7 @@ public sealed class ColumnFilterForm : BaseForm
                     {
                         // The separator goes only between terms. For three matching columns it
                         // appears twice.
-                        filter = filter + (first ? string.Empty : StringResolver.GetString(-1066128090)) + string.Format(StringResolver.GetString(-1066128073), (object)this.dgvHeader.Columns[i].DataPropertyName, (object)this.GetUCTextWithExpression(this.cmbText, this.GetUCValueExpression()));
+                        filter = filter + (first ? string.Empty : StringResolver.GetString(-1066128090)) + string.Format(StringResolver.GetString(-1066128073), this.dgvHeader.Columns[i].DataPropertyName, this.GetUCTextWithExpression(this.cmbText, this.GetUCValueExpression()));
                         first = false;
                     }
                 }
@@ -354,7 +350,7 @@ public sealed class ColumnFilterForm : BaseForm
                 first = true;
                 if (this.rbCharNo.Checked)
                 {
-                    filter += string.Format(StringResolver.GetString(-1066128073), (object)this.dgvColumn.DataPropertyName, (object)this.GetUCTextWithExpression(this.cmbText2, this.GetUCValueExpression2()));
+                    filter += string.Format(StringResolver.GetString(-1066128073), this.dgvColumn.DataPropertyName, this.GetUCTextWithExpression(this.cmbText2, this.GetUCValueExpression2()));
                 }
                 else
                 {
@@ -362,7 +358,7 @@ public sealed class ColumnFilterForm : BaseForm
                     {
                         if (this.GetUCSelectedComboItem() == this.GetColumnType(this.dgvHeader.Columns[j]))
                         {
-                            filter = filter + (first ? string.Empty : StringResolver.GetString(-1066128090)) + string.Format(StringResolver.GetString(-1066128073), (object)this.dgvHeader.Columns[j].DataPropertyName, (object)this.GetUCTextWithExpression(this.cmbText2, this.GetUCValueExpression2()));
+                            filter = filter + (first ? string.Empty : StringResolver.GetString(-1066128090)) + string.Format(StringResolver.GetString(-1066128073), this.dgvHeader.Columns[j].DataPropertyName, this.GetUCTextWithExpression(this.cmbText2, this.GetUCValueExpression2()));
                             first = false;
                         }
                     }
@@ -382,20 +378,20 @@ public sealed class ColumnFilterForm : BaseForm
         // The value is rewritten before it is embedded in the format.
         string value = txt.Replace(StringResolver.GetString(-1066137274), StringResolver.GetString(-1066126695));
         if (cmb.SelectedIndex == 0)
-            return string.Format(StringResolver.GetString(-1066126606), (object)StringResolver.GetString(-1066126622), (object)value, (object)StringResolver.GetString(-1066137274));
+            return string.Format(StringResolver.GetString(-1066126606), StringResolver.GetString(-1066126622), value, StringResolver.GetString(-1066137274));
         if (cmb.SelectedIndex == 1)
-            return string.Format(StringResolver.GetString(-1066126606), (object)StringResolver.GetString(-1066126698), (object)value, (object)StringResolver.GetString(-1066137274));
+            return string.Format(StringResolver.GetString(-1066126606), StringResolver.GetString(-1066126698), value, StringResolver.GetString(-1066137274));
         if (cmb.SelectedIndex == 2)
-            return string.Format(StringResolver.GetString(-1066126606), (object)StringResolver.GetString(-1066126718), (object)value, (object)StringResolver.GetString(-1066137274));
+            return string.Format(StringResolver.GetString(-1066126606), StringResolver.GetString(-1066126718), value, StringResolver.GetString(-1066137274));
         if (cmb.SelectedIndex == 3)
-            return string.Format(StringResolver.GetString(-1066126606), (object)StringResolver.GetString(-1066126663), (object)value, (object)StringResolver.GetString(-1066137274));
+            return string.Format(StringResolver.GetString(-1066126606), StringResolver.GetString(-1066126663), value, StringResolver.GetString(-1066137274));
         if (cmb.SelectedIndex == 4)
-            return string.Format(StringResolver.GetString(-1066126606), (object)StringResolver.GetString(-1066126667), (object)value, (object)StringResolver.GetString(-1066137274));
+            return string.Format(StringResolver.GetString(-1066126606), StringResolver.GetString(-1066126667), value, StringResolver.GetString(-1066137274));
         if (cmb.SelectedIndex == 5)
-            return string.Format(StringResolver.GetString(-1066126606), (object)StringResolver.GetString(-1066126688), (object)value, (object)StringResolver.GetString(-1066137274));
+            return string.Format(StringResolver.GetString(-1066126606), StringResolver.GetString(-1066126688), value, StringResolver.GetString(-1066137274));
         if (cmb.SelectedIndex == 6)
-            return string.Format(StringResolver.GetString(-1066126606), (object)StringResolver.GetString(-1066126756), (object)value, (object)StringResolver.GetString(-1066126769));
-        return string.Format(StringResolver.GetString(-1066126606), (object)StringResolver.GetString(-1066126780), (object)value, (object)StringResolver.GetString(-1066126769));
+            return string.Format(StringResolver.GetString(-1066126606), StringResolver.GetString(-1066126756), value, StringResolver.GetString(-1066126769));
+        return string.Format(StringResolver.GetString(-1066126606), StringResolver.GetString(-1066126780), value, StringResolver.GetString(-1066126769));
     }
 
     /// <summary>
