@@ -37,11 +37,11 @@ public sealed class ColumnFilterForm : BaseForm
     private bool IsOK;
     private DataTable HeaderDataTable;
     /// <summary>
-    /// -1 means the column kind is not yet computed; ucCmbChanged overwrites it.
+    /// -1 means the column kind is not yet computed; SetColumnKind overwrites it.
     /// </summary>
-    private int _cmbSelectedItem = -1;
+    private int _columnKind = -1;
     /// <summary>
-    /// The eight operators as the designer lists them; ucCmbChanged refills both lists from it.
+    /// The eight operators as the designer lists them; SetColumnKind refills both lists from it.
     /// </summary>
     private object[] operators;
 
@@ -276,7 +276,7 @@ public sealed class ColumnFilterForm : BaseForm
         if (this.dgvColumn != dc)
         {
             this.dgvColumn = dc;
-            this.ucCmbChanged(this.GetColumnType(dc));
+            this.SetColumnKind(this.GetColumnType(dc));
         }
     }
 
@@ -318,30 +318,30 @@ public sealed class ColumnFilterForm : BaseForm
     {
         string filter = string.Empty;
         bool first = true;
-        if (!string.IsNullOrEmpty(this.GetUCValueExpression()))
+        if (!string.IsNullOrEmpty(this.GetValue()))
         {
             filter += StringResolver.GetString(-1066128065);
             // rbCharNo limits the condition to the bound column; otherwise every grid column of
             // the same kind gets one term.
             if (this.rbCharNo.Checked)
             {
-                filter += string.Format(StringResolver.GetString(-1066128073), this.dgvColumn.DataPropertyName, this.GetUCTextWithExpression(this.cmbText, this.GetUCValueExpression()));
+                filter += string.Format(StringResolver.GetString(-1066128073), this.dgvColumn.DataPropertyName, this.BuildCondition(this.cmbText, this.GetValue()));
             }
             else
             {
                 for (int i = 0; i < this.dgvHeader.Columns.Count; ++i)
                 {
-                    if (this.GetUCSelectedComboItem() == this.GetColumnType(this.dgvHeader.Columns[i]))
+                    if (this.GetColumnKind() == this.GetColumnType(this.dgvHeader.Columns[i]))
                     {
                         // The separator goes only between terms. For three matching columns it
                         // appears twice.
-                        filter = filter + (first ? string.Empty : StringResolver.GetString(-1066128090)) + string.Format(StringResolver.GetString(-1066128073), this.dgvHeader.Columns[i].DataPropertyName, this.GetUCTextWithExpression(this.cmbText, this.GetUCValueExpression()));
+                        filter = filter + (first ? string.Empty : StringResolver.GetString(-1066128090)) + string.Format(StringResolver.GetString(-1066128073), this.dgvHeader.Columns[i].DataPropertyName, this.BuildCondition(this.cmbText, this.GetValue()));
                         first = false;
                     }
                 }
             }
             filter += StringResolver.GetString(-1066126627);
-            if (!this.rbCharExpression.Checked && !string.IsNullOrEmpty(this.GetUCValueExpression2()))
+            if (!this.rbCharExpression.Checked && !string.IsNullOrEmpty(this.GetSecondValue()))
             {
                 // rbCharYes and rbCharValue choose between the two connectors that join the second
                 // group to the first.
@@ -350,15 +350,15 @@ public sealed class ColumnFilterForm : BaseForm
                 first = true;
                 if (this.rbCharNo.Checked)
                 {
-                    filter += string.Format(StringResolver.GetString(-1066128073), this.dgvColumn.DataPropertyName, this.GetUCTextWithExpression(this.cmbText2, this.GetUCValueExpression2()));
+                    filter += string.Format(StringResolver.GetString(-1066128073), this.dgvColumn.DataPropertyName, this.BuildCondition(this.cmbText2, this.GetSecondValue()));
                 }
                 else
                 {
                     for (int j = 0; j < this.dgvHeader.Columns.Count; ++j)
                     {
-                        if (this.GetUCSelectedComboItem() == this.GetColumnType(this.dgvHeader.Columns[j]))
+                        if (this.GetColumnKind() == this.GetColumnType(this.dgvHeader.Columns[j]))
                         {
-                            filter = filter + (first ? string.Empty : StringResolver.GetString(-1066128090)) + string.Format(StringResolver.GetString(-1066128073), this.dgvHeader.Columns[j].DataPropertyName, this.GetUCTextWithExpression(this.cmbText2, this.GetUCValueExpression2()));
+                            filter = filter + (first ? string.Empty : StringResolver.GetString(-1066128090)) + string.Format(StringResolver.GetString(-1066128073), this.dgvHeader.Columns[j].DataPropertyName, this.BuildCondition(this.cmbText2, this.GetSecondValue()));
                             first = false;
                         }
                     }
@@ -373,7 +373,7 @@ public sealed class ColumnFilterForm : BaseForm
     /// The operator is taken from the list position. Positions 0 to 5 share one closing piece, and
     /// 6 and 7 share another. Any other index, including -1, falls to the last format.
     /// </summary>
-    private string GetUCTextWithExpression(DateComboBox cmb, string txt)
+    private string BuildCondition(DateComboBox cmb, string txt)
     {
         // The value is rewritten before it is embedded in the format.
         string value = txt.Replace(StringResolver.GetString(-1066137274), StringResolver.GetString(-1066126695));
@@ -408,26 +408,26 @@ public sealed class ColumnFilterForm : BaseForm
         return this.HeaderDataTable;
     }
 
-    private int GetUCSelectedComboItem()
+    private int GetColumnKind()
     {
-        if (this._cmbSelectedItem == -1)
-            this._cmbSelectedItem = this.GetColumnType(this.dgvColumn);
-        return this._cmbSelectedItem;
+        if (this._columnKind == -1)
+            this._columnKind = this.GetColumnType(this.dgvColumn);
+        return this._columnKind;
     }
 
     /// <summary>
     /// Kinds are 0, 1 and 2 as returned by GetColumnType. Only the input pair for the given kind
     /// stays visible.
     /// </summary>
-    private void ucCmbChanged(int selectedItem)
+    private void SetColumnKind(int kind)
     {
-        this._cmbSelectedItem = selectedItem;
-        this.txtText.Visible = selectedItem == 0;
-        this.txtDate.Visible = selectedItem == 1;
-        this.txtBool.Visible = selectedItem == 2;
-        this.txtTextExpression.Visible = selectedItem == 0;
-        this.txtDateExpression.Visible = selectedItem == 1;
-        this.txtBoolExpression.Visible = selectedItem == 2;
+        this._columnKind = kind;
+        this.txtText.Visible = kind == 0;
+        this.txtDate.Visible = kind == 1;
+        this.txtBool.Visible = kind == 2;
+        this.txtTextExpression.Visible = kind == 0;
+        this.txtDateExpression.Visible = kind == 1;
+        this.txtBoolExpression.Visible = kind == 2;
         // Both lists start again from all eight operators, so each kind change trims them once.
         if (this.operators == null)
         {
@@ -439,7 +439,7 @@ public sealed class ColumnFilterForm : BaseForm
         this.cmbText2.Items.Clear();
         this.cmbText2.Items.AddRange(this.operators);
         // For kinds 0 and 1 the last two operators are dropped, leaving positions 0 to 5.
-        if (selectedItem != 2)
+        if (kind != 2)
         {
             this.cmbText.Items.RemoveAt(this.cmbText.Items.Count - 1);
             this.cmbText.Items.RemoveAt(this.cmbText.Items.Count - 1);
@@ -451,13 +451,13 @@ public sealed class ColumnFilterForm : BaseForm
         // operators.
         this.cmbText.SelectedIndex = 0;
         this.cmbText2.SelectedIndex = 0;
-        if (selectedItem == 0)
+        if (kind == 0)
         {
             this.txtText.Select();
         }
         else
         {
-            if (selectedItem == 1)
+            if (kind == 1)
             {
                 this.txtDate.Select();
             }
@@ -470,20 +470,20 @@ public sealed class ColumnFilterForm : BaseForm
         }
     }
 
-    private string GetUCValueExpression()
+    private string GetValue()
     {
-        if (this.GetUCSelectedComboItem() == 0)
+        if (this.GetColumnKind() == 0)
             return this.txtText.Text;
-        if (this.GetUCSelectedComboItem() == 1)
+        if (this.GetColumnKind() == 1)
             return this.txtDate.Text;
         return this.txtBool.Text;
     }
 
-    private string GetUCValueExpression2()
+    private string GetSecondValue()
     {
-        if (this.GetUCSelectedComboItem() == 0)
+        if (this.GetColumnKind() == 0)
             return this.txtTextExpression.Text;
-        if (this.GetUCSelectedComboItem() == 1)
+        if (this.GetColumnKind() == 1)
             return this.txtDateExpression.Text;
         return this.txtBoolExpression.Text;
     }
