@@ -10,11 +10,11 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
     /// <summary>
     /// Changed only by ApplyMode; every field-position helper branches on it.
     /// </summary>
-    private DateMode type;
+    private DateMode mode;
     /// <summary>
     /// Holds the value captured on focus; HasChanges compares the current value against it.
     /// </summary>
-    private object orignalValue;
+    private object originalValue;
 
     /// <summary>
     /// The initial mask is the date-only layout, built the same way ApplyMode builds it for DATE.
@@ -26,11 +26,11 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
         Culture = CultureInfo.InvariantCulture;
         // Field widths come from separator positions in the culture's short date pattern. For
         // "dd/MM/yyyy" the separators sit at 2 and 5, giving widths 2, 5-2-1=2 and 10-5-1=4.
-        Mask = GetTechkForDeafult(date.IndexOf(dateSeparator), StringResolver.GetString(-1066129312)) +
+        Mask = Repeat(date.IndexOf(dateSeparator), StringResolver.GetString(-1066129312)) +
             dateSeparator +
-            GetTechkForDeafult(date.LastIndexOf(dateSeparator) - date.IndexOf(dateSeparator) - 1, StringResolver.GetString(-1066129312)) +
+            Repeat(date.LastIndexOf(dateSeparator) - date.IndexOf(dateSeparator) - 1, StringResolver.GetString(-1066129312)) +
             dateSeparator +
-            GetTechkForDeafult(date.Length - date.LastIndexOf(dateSeparator) - 1, StringResolver.GetString(-1066129312));
+            Repeat(date.Length - date.LastIndexOf(dateSeparator) - 1, StringResolver.GetString(-1066129312));
         // Overwrite keeps every field at a fixed width, so typing never shifts later fields out of
         // their positions.
         InsertKeyMode = InsertKeyMode.Overwrite;
@@ -70,7 +70,7 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
 
     public DateMode GetMode()
     {
-        return type;
+        return mode;
     }
 
     /// <summary>
@@ -79,26 +79,26 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
     /// </summary>
     public void ApplyMode(DateMode displayType)
     {
-        type = displayType;
+        mode = displayType;
         string mask;
-        switch (type)
+        switch (mode)
         {
             case DateMode.DATE:
-                mask = GetTechkForDeafult(date.IndexOf(dateSeparator), StringResolver.GetString(-1066129312)) +
+                mask = Repeat(date.IndexOf(dateSeparator), StringResolver.GetString(-1066129312)) +
                            dateSeparator +
-                           GetTechkForDeafult(date.LastIndexOf(dateSeparator) - date.IndexOf(dateSeparator) - 1, StringResolver.GetString(-1066129312)) +
+                           Repeat(date.LastIndexOf(dateSeparator) - date.IndexOf(dateSeparator) - 1, StringResolver.GetString(-1066129312)) +
                            dateSeparator +
-                           GetTechkForDeafult(date.Length - date.LastIndexOf(dateSeparator) - 1, StringResolver.GetString(-1066129312));
+                           Repeat(date.Length - date.LastIndexOf(dateSeparator) - 1, StringResolver.GetString(-1066129312));
                 break;
             case DateMode.TIME:
                 mask = StringResolver.GetString(-1066129400) + timeSeparator + StringResolver.GetString(-1066129400);
                 break;
             default:
-                mask = GetTechkForDeafult(date.IndexOf(dateSeparator), StringResolver.GetString(-1066129312)) +
+                mask = Repeat(date.IndexOf(dateSeparator), StringResolver.GetString(-1066129312)) +
                            dateSeparator +
-                           GetTechkForDeafult(date.LastIndexOf(dateSeparator) - date.IndexOf(dateSeparator) - 1, StringResolver.GetString(-1066129312)) +
+                           Repeat(date.LastIndexOf(dateSeparator) - date.IndexOf(dateSeparator) - 1, StringResolver.GetString(-1066129312)) +
                            dateSeparator +
-                           GetTechkForDeafult(date.Length - date.LastIndexOf(dateSeparator) - 1, StringResolver.GetString(-1066129312)) +
+                           Repeat(date.Length - date.LastIndexOf(dateSeparator) - 1, StringResolver.GetString(-1066129312)) +
                            GetDateTimeSeparator() +
                            StringResolver.GetString(-1066129400) +
                            timeSeparator +
@@ -116,9 +116,9 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
     private string PaddedText()
     {
         string text = Text;
-        if (text.Length < GetDefeaultDataTimeFormat().Length)
+        if (text.Length < GetDefaultDateTimeFormat().Length)
         {
-            text += GetDefeaultDataTimeFormat().Substring(text.Length);
+            text += GetDefaultDateTimeFormat().Substring(text.Length);
         }
         return text;
     }
@@ -127,16 +127,16 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
     /// Builds the empty layout for the current mode. Widths are read from the current Mask, so it
     /// must be called after the mask is set.
     /// </summary>
-    private string GetDefeaultDataTimeFormat()
+    private string GetDefaultDateTimeFormat()
     {
         string defaultText = string.Empty;
         if (GetMode() == DateMode.DATE)
         {
-            defaultText = GetTechkForDeafult(DayLength(), StringResolver.GetString(-1066129384)) +
+            defaultText = Repeat(DayLength(), StringResolver.GetString(-1066129384)) +
                 dateSeparator +
-                GetTechkForDeafult(MonthLength(), StringResolver.GetString(-1066129384)) +
+                Repeat(MonthLength(), StringResolver.GetString(-1066129384)) +
                 dateSeparator +
-                GetTechkForDeafult(YearLength(), StringResolver.GetString(-1066129384));
+                Repeat(YearLength(), StringResolver.GetString(-1066129384));
         }
         else if (GetMode() == DateMode.TIME)
         {
@@ -144,11 +144,11 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
         }
         else
         {
-            defaultText = GetTechkForDeafult(DayLength(), StringResolver.GetString(-1066129384)) +
+            defaultText = Repeat(DayLength(), StringResolver.GetString(-1066129384)) +
                 dateSeparator +
-                GetTechkForDeafult(MonthLength(), StringResolver.GetString(-1066129384)) +
+                Repeat(MonthLength(), StringResolver.GetString(-1066129384)) +
                 dateSeparator +
-                GetTechkForDeafult(YearLength(), StringResolver.GetString(-1066129384)) +
+                Repeat(YearLength(), StringResolver.GetString(-1066129384)) +
                 GetDateTimeSeparator() +
                 StringResolver.GetString(-1066129400) +
                 timeSeparator +
@@ -236,11 +236,11 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
         return Mask.IndexOf(GetDateTimeSeparator()) - 1;
     }
 
-    private int getNumberOfDigitsForEventAndCustomFormat()
+    private int CurrentLength()
     {
-        return getSelectionEndOfEventAndCustomFormat() - getSelectionStartOfEventAndCustomFormat() + 1;
+        return CurrentEnd() - CurrentStart() + 1;
     }
-    private int getSelectionStartOfEventAndCustomFormat()
+    private int CurrentStart()
     {
         switch (CurrentSegment())
         {
@@ -256,7 +256,7 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
                 return YearStart();
         }
     }
-    private int getSelectionEndOfEventAndCustomFormat()
+    private int CurrentEnd()
     {
         switch (CurrentSegment())
         {
@@ -331,7 +331,7 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
     /// <summary>
     /// An empty or all-zero field reads as 0. Non-numeric content makes Convert.ToInt16 throw.
     /// </summary>
-    private int GetTechK()
+    private int GetCurrentSegmentValue()
     {
         string value = CurrentSelectedString().Trim();
         if (string.IsNullOrEmpty(value) || Convert.ToInt16(value) == 0)
@@ -350,21 +350,21 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
     private void SetCurrentSegmentValue(int value)
     {
         int currentPos = SelectionStart;
-        string firstPart = PaddedText().Substring(0, getSelectionStartOfEventAndCustomFormat());
-        string lastPart = PaddedText().Substring(getSelectionEndOfEventAndCustomFormat() + 1);
+        string firstPart = PaddedText().Substring(0, CurrentStart());
+        string lastPart = PaddedText().Substring(CurrentEnd() + 1);
         if (value > 0)
         {
-            Text = firstPart + value.ToString(GetTechkForDeafult(getNumberOfDigitsForEventAndCustomFormat(), StringResolver.GetString(-1066129312))) + lastPart;
+            Text = firstPart + value.ToString(Repeat(CurrentLength(), StringResolver.GetString(-1066129312))) + lastPart;
         }
         else if (value == 0)
         {
             if (CurrentSegment() == DateSegment.Hours || CurrentSegment() == DateSegment.Minutes)
             {
-                Text = firstPart + GetTechkForDeafult(getNumberOfDigitsForEventAndCustomFormat(), StringResolver.GetString(-1066129312)) + lastPart;
+                Text = firstPart + Repeat(CurrentLength(), StringResolver.GetString(-1066129312)) + lastPart;
             }
             else
             {
-                Text = firstPart + GetTechkForDeafult(getNumberOfDigitsForEventAndCustomFormat(), StringResolver.GetString(-1066129384)) + lastPart;
+                Text = firstPart + Repeat(CurrentLength(), StringResolver.GetString(-1066129384)) + lastPart;
             }
         }
         SelectionStart = currentPos;
@@ -376,11 +376,11 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
     /// </summary>
     private string CurrentSelectedString()
     {
-        if (getNumberOfDigitsForEventAndCustomFormat() <= 0)
+        if (CurrentLength() <= 0)
         {
             return string.Empty;
         }
-        return PaddedText().Substring(getSelectionStartOfEventAndCustomFormat(), getNumberOfDigitsForEventAndCustomFormat());
+        return PaddedText().Substring(CurrentStart(), CurrentLength());
     }
 
     private int PreviousLength()
@@ -520,7 +520,7 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
         {
             if (!Focused)
             {
-                Text = GetDefeaultDataTimeFormat();
+                Text = GetDefaultDateTimeFormat();
             }
             return System.DBNull.Value;
         }
@@ -545,11 +545,11 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
     {
         if (value == DBNull.Value || (DateTime)value == DateTime.MinValue)
         {
-            Text = GetDefeaultDataTimeFormat();
+            Text = GetDefaultDateTimeFormat();
             // The caret goes to 0 first so the field lookup resolves to the first field before the
             // caret is placed after it.
             SelectionStart = 0;
-            SelectionStart = getSelectionEndOfEventAndCustomFormat();
+            SelectionStart = CurrentEnd();
         }
         else 
         {
@@ -562,14 +562,14 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
    
     public object GetBoundValue()
     {
-        return orignalValue;
+        return originalValue;
     }
 
     public void SetBoundValue(object value)
     {
-        if (orignalValue != value)
+        if (originalValue != value)
         {
-            orignalValue = value;
+            originalValue = value;
         }
     }
 
@@ -582,12 +582,12 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
     }
 
     /// <summary>
-    /// Repeats showValue value times. A count of zero or less returns an empty string.
+    /// Repeats showValue count times. A count of zero or less returns an empty string.
     /// </summary>
-    private string GetTechkForDeafult(int value, string showValue)
+    private string Repeat(int count, string showValue)
     {
         string returnValue = string.Empty;
-        for (int i = 1; i <= value; i++)
+        for (int i = 1; i <= count; i++)
         {
             returnValue += showValue;
         }
@@ -600,13 +600,13 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
     /// </summary>
     private void JumpToSelectedFillable()
     {
-        if (CurrentSelectedString().Trim().Length == getNumberOfDigitsForEventAndCustomFormat())
+        if (CurrentSelectedString().Trim().Length == CurrentLength())
         {
-            Select(getSelectionStartOfEventAndCustomFormat(), getNumberOfDigitsForEventAndCustomFormat());
+            Select(CurrentStart(), CurrentLength());
             return;
         }
         SelectionLength = 0;
-        SelectionStart = getSelectionEndOfEventAndCustomFormat() + 1;
+        SelectionStart = CurrentEnd() + 1;
     }
 
     /// <summary>
@@ -651,7 +651,7 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
             }
             else
             {
-                SelectionStart = getSelectionEndOfEventAndCustomFormat() + 1;
+                SelectionStart = CurrentEnd() + 1;
             }
         }
         else
@@ -668,10 +668,10 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
             }
             else
             {
-                SelectionStart = getSelectionEndOfEventAndCustomFormat() + 1;
+                SelectionStart = CurrentEnd() + 1;
             }
         }
-        if (PaddedText() == GetDefeaultDataTimeFormat())
+        if (PaddedText() == GetDefaultDateTimeFormat())
         {
             SelectionStart = 0;
             JumpToSelectedFillable();
@@ -689,10 +689,10 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
             return;
         }
         int currentPos = SelectionStart;
-        Text = PaddedText().Substring(0, getSelectionStartOfEventAndCustomFormat()) +
+        Text = PaddedText().Substring(0, CurrentStart()) +
             StringResolver.GetString(-1066129384) +
-            CurrentSelectedString().Substring(0, getNumberOfDigitsForEventAndCustomFormat() - 1) +
-            PaddedText().Substring(getSelectionEndOfEventAndCustomFormat() + 1);
+            CurrentSelectedString().Substring(0, CurrentLength() - 1) +
+            PaddedText().Substring(CurrentEnd() + 1);
         SelectionStart = currentPos;
     }
 
@@ -763,7 +763,7 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
     {
         // TrimEnd makes trailing filler differences count as empty. Non-empty text that does not
         // parse cancels validation, which keeps focus in the control.
-        if (this.Text.TrimEnd() != GetDefeaultDataTimeFormat().TrimEnd() && GetDateValue() == System.DBNull.Value)
+        if (this.Text.TrimEnd() != GetDefaultDateTimeFormat().TrimEnd() && GetDateValue() == System.DBNull.Value)
         {
             MessageBox.Show("Please Enter valid date/time!", ServerSettings.GetTitle(), MessageBoxButtons.OK, MessageBoxIcon.Error);
             e.Cancel = true;
@@ -840,35 +840,35 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
         // Typing the separator commits the current field zero-padded and moves to the next field.
         if (e.KeyChar.ToString() == dateSeparator)
         {
-            SetCurrentSegmentValue(GetTechK());
+            SetCurrentSegmentValue(GetCurrentSegmentValue());
             SelectionStart = NextStart();
             JumpToSelectedFillable();
             e.Handled = true;
             return;
         }
-        string firstPart = PaddedText().Substring(0, getSelectionStartOfEventAndCustomFormat());
-        string lastPart = PaddedText().Substring(getSelectionEndOfEventAndCustomFormat() + 1);        
-        string eventDayMonthAndYear = CurrentSelectedString().Trim();
+        string firstPart = PaddedText().Substring(0, CurrentStart());
+        string lastPart = PaddedText().Substring(CurrentEnd() + 1);        
+        string field = CurrentSelectedString().Trim();
         int currentPos = SelectionStart;
         // With a selection, the field becomes filler plus the typed digit. Without one, the digit
         // is appended on the right and earlier digits shift left. In a width-2 field, typing "1"
         // then "2" gives filler + "1", then "12".
         if (SelectionLength > 0)
         {
-            eventDayMonthAndYear = GetTechkForDeafult((getNumberOfDigitsForEventAndCustomFormat() - 1), StringResolver.GetString(-1066129384)) + e.KeyChar;
+            field = Repeat(CurrentLength() - 1, StringResolver.GetString(-1066129384)) + e.KeyChar;
         }
-        else if (getNumberOfDigitsForEventAndCustomFormat() > eventDayMonthAndYear.Length)
+        else if (CurrentLength() > field.Length)
         {
-            eventDayMonthAndYear = GetTechkForDeafult((getNumberOfDigitsForEventAndCustomFormat() - eventDayMonthAndYear.Trim().Length - 1), StringResolver.GetString(-1066129384)) + eventDayMonthAndYear.Trim() + e.KeyChar;
-            Text = firstPart + eventDayMonthAndYear + lastPart;
+            field = Repeat(CurrentLength() - field.Trim().Length - 1, StringResolver.GetString(-1066129384)) + field.Trim() + e.KeyChar;
+            Text = firstPart + field + lastPart;
         }
-        Text = firstPart + eventDayMonthAndYear + lastPart;
+        Text = firstPart + field + lastPart;
         SelectionStart = currentPos;
         // Once a field is full, the caret moves to the next field, except when this field ends the
         // layout.
-        if (getNumberOfDigitsForEventAndCustomFormat() == eventDayMonthAndYear.Trim().Length)
+        if (CurrentLength() == field.Trim().Length)
         {
-            if (getSelectionEndOfEventAndCustomFormat() != PaddedText().Length - 1)
+            if (CurrentEnd() != PaddedText().Length - 1)
             {
                 SelectionStart = NextStart();
             }
@@ -876,7 +876,7 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
         }
         else
         {
-            SelectionStart = (getSelectionEndOfEventAndCustomFormat() + 1);
+            SelectionStart = CurrentEnd() + 1;
         }
         e.Handled = true;
     }
@@ -885,6 +885,6 @@ public sealed partial class DateMaskedTextBox : MaskedTextBox
     /// </summary>
     protected override void OnMaskChanged(EventArgs e)
     {
-        ApplyMode(type);
+        ApplyMode(mode);
     }
 }
