@@ -15,12 +15,12 @@ public sealed class ItemPickerForm : BaseForm
 
         this.Text = StringResolver.GetString(-1066128865) + ServerSettings.GetSelectedNodeText() + StringResolver.GetString(-1066134908);
 
-        string SQLString = string.Empty;
-        DataTable dt = ConnectionState.ExecuteQuery(StringResolver.GetString(-1066128854) + ServerSettings.GetSelectedNodeText() + StringResolver.GetString(-1066128512), ref SQLString);
+        string error = string.Empty;
+        DataTable dt = ConnectionState.ExecuteQuery(StringResolver.GetString(-1066128854) + ServerSettings.GetSelectedNodeText() + StringResolver.GetString(-1066128512), ref error);
         // A failed query leaves the list empty; the message says why.
-        if (!string.IsNullOrEmpty(SQLString))
+        if (!string.IsNullOrEmpty(error))
         {
-            MessageBox.Show(SQLString, ServerSettings.GetTitle(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(error, ServerSettings.GetTitle(), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         SourceComboBox.Items.Clear();
@@ -51,8 +51,8 @@ public sealed class ItemPickerForm : BaseForm
         this.LeftItemsHeader = new System.Windows.Forms.ColumnHeader();
         this.RightItems = new System.Windows.Forms.ListView();
         this.RightItemsHeader = new System.Windows.Forms.ColumnHeader();
-        this.HorizontalBar1 = new TextLabel();
         this.VerticalBar1 = new TextLabel();
+        this.HorizontalBar = new TextLabel();
         this.VerticalBar2 = new TextLabel();
         this.OK = new PlainButton();
         this.Cancel = new PlainButton();
@@ -101,23 +101,23 @@ public sealed class ItemPickerForm : BaseForm
         // 
         this.RightItemsHeader.Width = 252;
         // 
-        // HorizontalBar1
-        // 
-        this.HorizontalBar1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-        this.HorizontalBar1.Font = new System.Drawing.Font(StringResolver.GetString(-1066139111), 8.25F);
-        this.HorizontalBar1.Location = new System.Drawing.Point(280, 50);
-        this.HorizontalBar1.Name = StringResolver.GetString(-1066129826);
-        this.HorizontalBar1.Size = new System.Drawing.Size(2, 483);
-        this.HorizontalBar1.TabIndex = 7;
-        // 
         // VerticalBar1
         // 
         this.VerticalBar1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
         this.VerticalBar1.Font = new System.Drawing.Font(StringResolver.GetString(-1066139111), 8.25F);
-        this.VerticalBar1.Location = new System.Drawing.Point(0, 49);
-        this.VerticalBar1.Name = StringResolver.GetString(-1066138827);
-        this.VerticalBar1.Size = new System.Drawing.Size(795, 2);
-        this.VerticalBar1.TabIndex = 5;
+        this.VerticalBar1.Location = new System.Drawing.Point(280, 50);
+        this.VerticalBar1.Name = StringResolver.GetString(-1066129826);
+        this.VerticalBar1.Size = new System.Drawing.Size(2, 483);
+        this.VerticalBar1.TabIndex = 7;
+        // 
+        // HorizontalBar
+        // 
+        this.HorizontalBar.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+        this.HorizontalBar.Font = new System.Drawing.Font(StringResolver.GetString(-1066139111), 8.25F);
+        this.HorizontalBar.Location = new System.Drawing.Point(0, 49);
+        this.HorizontalBar.Name = StringResolver.GetString(-1066138827);
+        this.HorizontalBar.Size = new System.Drawing.Size(795, 2);
+        this.HorizontalBar.TabIndex = 5;
         // 
         // VerticalBar2
         // 
@@ -241,8 +241,8 @@ public sealed class ItemPickerForm : BaseForm
         this.Controls.Add(this.AddAllItems);
         this.Controls.Add(this.OK);
         this.Controls.Add(this.VerticalBar2);
-        this.Controls.Add(this.HorizontalBar1);
         this.Controls.Add(this.VerticalBar1);
+        this.Controls.Add(this.HorizontalBar);
         this.Controls.Add(this.RightItems);
         this.Controls.Add(this.LeftItems);
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -263,8 +263,8 @@ public sealed class ItemPickerForm : BaseForm
     private ColumnHeader LeftItemsHeader;
     private ListView RightItems;
     private ColumnHeader RightItemsHeader;
-    private TextLabel HorizontalBar1;
     private TextLabel VerticalBar1;
+    private TextLabel HorizontalBar;
     private TextLabel VerticalBar2;
     private PlainButton OK;
     private PlainButton Cancel;
@@ -341,7 +341,7 @@ public sealed class ItemPickerForm : BaseForm
 
     private void SourceComboBox_SelectedIndexChanged(object sender, EventArgs e)
     {
-        string SQLString = string.Empty;
+        string error = string.Empty;
         // Single quotes are doubled so that a source name containing one, such as a'b becoming
         // a''b, stays inside the quoted literal of the query.
         string query = StringResolver.GetString(-1066127296)
@@ -349,10 +349,10 @@ public sealed class ItemPickerForm : BaseForm
                      + StringResolver.GetString(-1066127343)
                      + GetSelectedSource().Replace("'", "''")
                      + StringResolver.GetString(-1066126904);
-        DataTable dt = ConnectionState.ExecuteQuery(query, ref SQLString);
-        if (!string.IsNullOrEmpty(SQLString))
+        DataTable dt = ConnectionState.ExecuteQuery(query, ref error);
+        if (!string.IsNullOrEmpty(error))
         {
-            MessageBox.Show(SQLString, ServerSettings.GetTitle(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(error, ServerSettings.GetTitle(), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         // Both lists are rebuilt for every source change, so entries already chosen from the
