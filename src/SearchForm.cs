@@ -183,8 +183,7 @@ public sealed class SearchForm: Form
 
     private void FindNextButton_Click(object sender, EventArgs e)
     {
-        DataGridViewCell found = null;
-        found = FindCell(false, true, null);
+        DataGridViewCell found = FindCell(false, true, null);
         if (found != null)
         {
             // Setting CurrentCell raises SelectionChanged, which clears selectedCells and
@@ -304,7 +303,7 @@ public sealed class SearchForm: Form
             comparison = StringComparison.InvariantCultureIgnoreCase;
         }
         // An empty searchText gives IndexOf 0, so it matches every visible cell.
-        return !(value.IndexOf(searchText, 0, comparison) == -1);
+        return value.IndexOf(searchText, 0, comparison) != -1;
     }
 
     protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
