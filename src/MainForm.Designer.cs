@@ -9,24 +9,24 @@ partial class MainForm
     private void InitializeComponent()
     {
         this.components = new System.ComponentModel.Container();
-        this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+        this.formContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
         this.contextMenuStrip2 = new System.Windows.Forms.ContextMenuStrip(this.components);
         this.menuStrip = new System.Windows.Forms.MenuStrip();
-        this.menuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-        this.menuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-        this.menuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+        this.fileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.connectMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.optionsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-        this.menuItem4 = new System.Windows.Forms.ToolStripMenuItem();
-        this.menuItem5 = new System.Windows.Forms.ToolStripMenuItem();
+        this.backupMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.attachMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.menuSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-        this.menuItem6 = new System.Windows.Forms.ToolStripMenuItem();
+        this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.toolStrip1 = new System.Windows.Forms.ToolStrip();
         this.executeButton = new System.Windows.Forms.ToolStripButton();
         this.cancelButton = new System.Windows.Forms.ToolStripButton();
         this.toolSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-        this.toolButton2 = new System.Windows.Forms.ToolStripButton();
+        this.itemsButton = new System.Windows.Forms.ToolStripButton();
         this.toolSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-        this.toolButton3 = new System.Windows.Forms.ToolStripButton();
+        this.reportButton = new System.Windows.Forms.ToolStripButton();
         this.toolSeparator3 = new System.Windows.Forms.ToolStripSeparator();
         this.toolStrip2 = new System.Windows.Forms.ToolStrip();
         this.toolComboBox = new System.Windows.Forms.ToolStripComboBox();
@@ -36,8 +36,8 @@ partial class MainForm
         this.statusStrip2 = new System.Windows.Forms.StatusStrip();
         this.statusLabel3 = new System.Windows.Forms.ToolStripStatusLabel();
         this.statusStrip1 = new System.Windows.Forms.StatusStrip();
-        this.statusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
-        this.statusLabel2 = new System.Windows.Forms.ToolStripStatusLabel();
+        this.resultLabel = new System.Windows.Forms.ToolStripStatusLabel();
+        this.connectionLabel = new System.Windows.Forms.ToolStripStatusLabel();
         this.menuStrip.SuspendLayout();
         this.toolStrip1.SuspendLayout();
         this.toolStrip2.SuspendLayout();
@@ -48,11 +48,11 @@ partial class MainForm
         this.statusStrip1.SuspendLayout();
         this.SuspendLayout();
         // 
-        // contextMenuStrip1
+        // formContextMenu
         // 
-        this.contextMenuStrip1.Name = "contextMenuStrip1";
-        this.contextMenuStrip1.Items.Add("Retrieve data", null, new System.EventHandler(this.retrieveDataItem_Click));
-        this.contextMenuStrip1.Size = new System.Drawing.Size(61, 4);
+        this.formContextMenu.Name = "formContextMenu";
+        this.formContextMenu.Items.Add("Retrieve data", null, new System.EventHandler(this.retrieveDataItem_Click));
+        this.formContextMenu.Size = new System.Drawing.Size(61, 4);
         // 
         // contextMenuStrip2
         // 
@@ -62,73 +62,73 @@ partial class MainForm
         // menuStrip
         // 
         this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.menuItem1});
+        this.fileMenuItem});
         this.menuStrip.Location = new System.Drawing.Point(0, 0);
         this.menuStrip.Name = "menuStrip";
         this.menuStrip.Size = new System.Drawing.Size(800, 24);
         this.menuStrip.TabIndex = 0;
         // 
-        // menuItem1
+        // fileMenuItem
         // 
-        this.menuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.menuItem2,
-        this.menuItem3,
+        this.fileMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+        this.connectMenuItem,
+        this.optionsMenuItem,
         this.menuSeparator1,
-        this.menuItem4,
-        this.menuItem5,
+        this.backupMenuItem,
+        this.attachMenuItem,
         this.menuSeparator2,
-        this.menuItem6});
-        this.menuItem1.Name = "menuItem1";
-        this.menuItem1.Size = new System.Drawing.Size(37, 20);
-        this.menuItem1.Text = "&File";
-        this.menuItem1.DropDownOpening += new System.EventHandler(this.menuItem1_DropDownOpening);
+        this.exitMenuItem});
+        this.fileMenuItem.Name = "fileMenuItem";
+        this.fileMenuItem.Size = new System.Drawing.Size(37, 20);
+        this.fileMenuItem.Text = "&File";
+        this.fileMenuItem.DropDownOpening += new System.EventHandler(this.fileMenuItem_DropDownOpening);
         // 
-        // menuItem2
+        // connectMenuItem
         // 
-        this.menuItem2.Name = "menuItem2";
-        this.menuItem2.Size = new System.Drawing.Size(180, 22);
-        this.menuItem2.Text = "&Connect...";
-        this.menuItem2.Click += new System.EventHandler(this.menuItem2_Click);
+        this.connectMenuItem.Name = "connectMenuItem";
+        this.connectMenuItem.Size = new System.Drawing.Size(180, 22);
+        this.connectMenuItem.Text = "&Connect...";
+        this.connectMenuItem.Click += new System.EventHandler(this.connectMenuItem_Click);
         // 
-        // menuItem3
+        // optionsMenuItem
         // 
-        this.menuItem3.Name = "menuItem3";
-        this.menuItem3.Size = new System.Drawing.Size(180, 22);
-        this.menuItem3.Text = "&Options...";
-        this.menuItem3.Click += new System.EventHandler(this.menuItem3_Click);
+        this.optionsMenuItem.Name = "optionsMenuItem";
+        this.optionsMenuItem.Size = new System.Drawing.Size(180, 22);
+        this.optionsMenuItem.Text = "&Options...";
+        this.optionsMenuItem.Click += new System.EventHandler(this.optionsMenuItem_Click);
         // 
         // menuSeparator1
         // 
         this.menuSeparator1.Name = "menuSeparator1";
         this.menuSeparator1.Size = new System.Drawing.Size(177, 6);
         // 
-        // menuItem4
+        // backupMenuItem
         // 
-        this.menuItem4.Enabled = false;
-        this.menuItem4.Name = "menuItem4";
-        this.menuItem4.Size = new System.Drawing.Size(180, 22);
-        this.menuItem4.Text = "&Backup database...";
-        this.menuItem4.Click += new System.EventHandler(this.menuItem4_Click);
+        this.backupMenuItem.Enabled = false;
+        this.backupMenuItem.Name = "backupMenuItem";
+        this.backupMenuItem.Size = new System.Drawing.Size(180, 22);
+        this.backupMenuItem.Text = "&Backup database...";
+        this.backupMenuItem.Click += new System.EventHandler(this.backupMenuItem_Click);
         // 
-        // menuItem5
+        // attachMenuItem
         // 
-        this.menuItem5.Enabled = false;
-        this.menuItem5.Name = "menuItem5";
-        this.menuItem5.Size = new System.Drawing.Size(180, 22);
-        this.menuItem5.Text = "&Attach database...";
-        this.menuItem5.Click += new System.EventHandler(this.menuItem5_Click);
+        this.attachMenuItem.Enabled = false;
+        this.attachMenuItem.Name = "attachMenuItem";
+        this.attachMenuItem.Size = new System.Drawing.Size(180, 22);
+        this.attachMenuItem.Text = "&Attach database...";
+        this.attachMenuItem.Click += new System.EventHandler(this.attachMenuItem_Click);
         // 
         // menuSeparator2
         // 
         this.menuSeparator2.Name = "menuSeparator2";
         this.menuSeparator2.Size = new System.Drawing.Size(177, 6);
         // 
-        // menuItem6
+        // exitMenuItem
         // 
-        this.menuItem6.Name = "menuItem6";
-        this.menuItem6.Size = new System.Drawing.Size(180, 22);
-        this.menuItem6.Text = "E&xit";
-        this.menuItem6.Click += new System.EventHandler(this.menuItem6_Click);
+        this.exitMenuItem.Name = "exitMenuItem";
+        this.exitMenuItem.Size = new System.Drawing.Size(180, 22);
+        this.exitMenuItem.Text = "E&xit";
+        this.exitMenuItem.Click += new System.EventHandler(this.exitMenuItem_Click);
         // 
         // toolStrip1
         // 
@@ -136,9 +136,9 @@ partial class MainForm
         this.executeButton,
         this.cancelButton,
         this.toolSeparator1,
-        this.toolButton2,
+        this.itemsButton,
         this.toolSeparator2,
-        this.toolButton3,
+        this.reportButton,
         this.toolSeparator3});
         this.toolStrip1.Location = new System.Drawing.Point(0, 24);
         this.toolStrip1.Name = "toolStrip1";
@@ -168,28 +168,28 @@ partial class MainForm
         this.toolSeparator1.Name = "toolSeparator1";
         this.toolSeparator1.Size = new System.Drawing.Size(6, 25);
         // 
-        // toolButton2
+        // itemsButton
         // 
-        this.toolButton2.Enabled = false;
-        this.toolButton2.Image = ImageResources.GetBitmap2();
-        this.toolButton2.Name = "toolButton2";
-        this.toolButton2.Size = new System.Drawing.Size(39, 22);
-        this.toolButton2.Text = "Items";
-        this.toolButton2.Click += new System.EventHandler(this.toolButton2_Click);
+        this.itemsButton.Enabled = false;
+        this.itemsButton.Image = ImageResources.GetBitmap2();
+        this.itemsButton.Name = "itemsButton";
+        this.itemsButton.Size = new System.Drawing.Size(39, 22);
+        this.itemsButton.Text = "Items";
+        this.itemsButton.Click += new System.EventHandler(this.itemsButton_Click);
         // 
         // toolSeparator2
         // 
         this.toolSeparator2.Name = "toolSeparator2";
         this.toolSeparator2.Size = new System.Drawing.Size(6, 25);
         // 
-        // toolButton3
+        // reportButton
         // 
-        this.toolButton3.Enabled = false;
-        this.toolButton3.Image = ImageResources.GetBitmap3();
-        this.toolButton3.Name = "toolButton3";
-        this.toolButton3.Size = new System.Drawing.Size(46, 22);
-        this.toolButton3.Text = "Report";
-        this.toolButton3.Click += new System.EventHandler(this.toolButton3_Click);
+        this.reportButton.Enabled = false;
+        this.reportButton.Image = ImageResources.GetBitmap3();
+        this.reportButton.Name = "reportButton";
+        this.reportButton.Size = new System.Drawing.Size(46, 22);
+        this.reportButton.Text = "Report";
+        this.reportButton.Click += new System.EventHandler(this.reportButton_Click);
         // 
         // toolSeparator3
         // 
@@ -273,25 +273,25 @@ partial class MainForm
         // statusStrip1
         // 
         this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.statusLabel1,
-        this.statusLabel2});
+        this.resultLabel,
+        this.connectionLabel});
         this.statusStrip1.Location = new System.Drawing.Point(0, 578);
         this.statusStrip1.Name = "statusStrip1";
         this.statusStrip1.Size = new System.Drawing.Size(800, 22);
         this.statusStrip1.TabIndex = 4;
         // 
-        // statusLabel1
+        // resultLabel
         // 
-        this.statusLabel1.Name = "statusLabel1";
-        this.statusLabel1.Size = new System.Drawing.Size(0, 17);
+        this.resultLabel.Name = "resultLabel";
+        this.resultLabel.Size = new System.Drawing.Size(0, 17);
         // 
-        // statusLabel2
+        // connectionLabel
         // 
-        this.statusLabel2.Name = "statusLabel2";
-        this.statusLabel2.Size = new System.Drawing.Size(785, 17);
-        this.statusLabel2.Spring = true;
-        this.statusLabel2.Text = "Not connected";
-        this.statusLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+        this.connectionLabel.Name = "connectionLabel";
+        this.connectionLabel.Size = new System.Drawing.Size(785, 17);
+        this.connectionLabel.Spring = true;
+        this.connectionLabel.Text = "Not connected";
+        this.connectionLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         // 
         // MainForm
         // 

@@ -1,33 +1,33 @@
 public sealed partial class MainForm : BaseForm
 {
     private bool stateFlag;
-    private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+    private System.Windows.Forms.ContextMenuStrip formContextMenu;
     private System.Windows.Forms.ContextMenuStrip contextMenuStrip2;
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.MenuStrip menuStrip;
-    private System.Windows.Forms.ToolStripMenuItem menuItem1;
-    private System.Windows.Forms.ToolStripMenuItem menuItem2;
-    private System.Windows.Forms.ToolStripMenuItem menuItem3;
+    private System.Windows.Forms.ToolStripMenuItem fileMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem connectMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem optionsMenuItem;
     private System.Windows.Forms.ToolStripSeparator menuSeparator1;
-    private System.Windows.Forms.ToolStripMenuItem menuItem4;
+    private System.Windows.Forms.ToolStripMenuItem backupMenuItem;
     private System.Windows.Forms.ToolStrip toolStrip1;
     private System.Windows.Forms.ToolStripButton executeButton;
-    private System.Windows.Forms.ToolStripButton toolButton2;
+    private System.Windows.Forms.ToolStripButton itemsButton;
     private System.Windows.Forms.ToolStripSeparator toolSeparator1;
-    private System.Windows.Forms.ToolStripButton toolButton3;
+    private System.Windows.Forms.ToolStripButton reportButton;
     private System.Windows.Forms.ToolStripSeparator toolSeparator2;
     private System.Windows.Forms.ToolStripSeparator toolSeparator3;
     private System.Windows.Forms.ToolStripButton cancelButton;
     private System.Windows.Forms.SplitContainer splitContainer;
     private System.Windows.Forms.ToolStripSeparator menuSeparator2;
-    private System.Windows.Forms.ToolStripMenuItem menuItem5;
-    private System.Windows.Forms.ToolStripMenuItem menuItem6;
+    private System.Windows.Forms.ToolStripMenuItem attachMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem exitMenuItem;
     private System.Windows.Forms.ToolStrip toolStrip2;
     private System.Windows.Forms.ToolStripComboBox toolComboBox;
     private System.Windows.Forms.StatusStrip statusStrip1;
     private System.Windows.Forms.StatusStrip statusStrip2;
-    private System.Windows.Forms.ToolStripStatusLabel statusLabel1;
-    private System.Windows.Forms.ToolStripStatusLabel statusLabel2;
+    private System.Windows.Forms.ToolStripStatusLabel resultLabel;
+    private System.Windows.Forms.ToolStripStatusLabel connectionLabel;
     private System.Windows.Forms.ToolStripStatusLabel statusLabel3;
     private System.Windows.Forms.TreeView treeView;
     private StyledTextBox textBox;
@@ -77,16 +77,16 @@ public sealed partial class MainForm : BaseForm
         base.OnClosed(e);
     }
 
-    private void menuItem1_DropDownOpening(object sender, System.EventArgs e)
+    private void fileMenuItem_DropDownOpening(object sender, System.EventArgs e)
     {
         // Backup and attach check their paths on this machine, so they are offered for a local
         // server only.
         bool local = ConnectionState.IsConnected() && ServerSettings.IsLocalServer();
-        menuItem4.Enabled = local && ServerSettings.GetSelectedNode() != null;
-        menuItem5.Enabled = local;
+        backupMenuItem.Enabled = local && ServerSettings.GetSelectedNode() != null;
+        attachMenuItem.Enabled = local;
     }
 
-    private void menuItem2_Click(object sender, System.EventArgs e)
+    private void connectMenuItem_Click(object sender, System.EventArgs e)
     {
         SettingsForm2 form = new SettingsForm2();
         form.ShowDialog(this);
@@ -100,7 +100,7 @@ public sealed partial class MainForm : BaseForm
         ServerSettings.SetDatabaseName(string.Empty);
         ServerSettings.RunConnectionCommand();
         ListDatabases();
-        statusLabel2.Text = ServerSettings.GetServerName() + (ConnectionState.IsConnected() ? " - connected" : " - not connected");
+        connectionLabel.Text = ServerSettings.GetServerName() + (ConnectionState.IsConnected() ? " - connected" : " - not connected");
     }
 
     private void ListDatabases()
@@ -113,7 +113,7 @@ public sealed partial class MainForm : BaseForm
         {
             treeView.Nodes.Add(row["name"].ToString());
         }
-        toolButton2.Enabled = toolButton3.Enabled = false;
+        itemsButton.Enabled = reportButton.Enabled = false;
         ShowError(error);
     }
 
@@ -138,7 +138,7 @@ public sealed partial class MainForm : BaseForm
         ServerSettings.SetSelectedNode(database);
         ServerSettings.SetDatabaseName(database.Text);
         ServerSettings.RunConnectionCommand();
-        toolButton2.Enabled = toolButton3.Enabled = true;
+        itemsButton.Enabled = reportButton.Enabled = true;
         if (e.Node == database && database.Nodes.Count == 0)
         {
             ListForms(database);
@@ -155,7 +155,7 @@ public sealed partial class MainForm : BaseForm
         System.Data.DataTable forms = ConnectionState.ExecuteQuery(StringResolver.GetString(-1066128854) + ServerSettings.GetSelectedNodeText() + StringResolver.GetString(-1066128512), ref error);
         foreach (System.Data.DataRow row in forms.Rows)
         {
-            database.Nodes.Add(row[StringResolver.GetString(-1066139252)].ToString()).ContextMenuStrip = contextMenuStrip1;
+            database.Nodes.Add(row[StringResolver.GetString(-1066139252)].ToString()).ContextMenuStrip = formContextMenu;
         }
     }
 
@@ -180,19 +180,19 @@ public sealed partial class MainForm : BaseForm
         }
         else
         {
-            statusLabel1.Text = System.Convert.ToString(form.GetResult());
-            statusLabel1.Visible = true;
+            resultLabel.Text = System.Convert.ToString(form.GetResult());
+            resultLabel.Visible = true;
         }
     }
 
     private void cancelButton_Click(object sender, System.EventArgs e)
     {
         textBox.Clear();
-        statusLabel1.Text = string.Empty;
-        statusLabel1.Visible = false;
+        resultLabel.Text = string.Empty;
+        resultLabel.Visible = false;
     }
 
-    private void menuItem4_Click(object sender, System.EventArgs e)
+    private void backupMenuItem_Click(object sender, System.EventArgs e)
     {
         SettingsForm form = new SettingsForm();
         form.ShowDialog(this);
@@ -206,7 +206,7 @@ public sealed partial class MainForm : BaseForm
         }
     }
 
-    private void menuItem5_Click(object sender, System.EventArgs e)
+    private void attachMenuItem_Click(object sender, System.EventArgs e)
     {
         FilePickerForm form = new FilePickerForm();
         form.ShowDialog(this);
@@ -222,17 +222,17 @@ public sealed partial class MainForm : BaseForm
         }
     }
 
-    private void menuItem3_Click(object sender, System.EventArgs e)
+    private void optionsMenuItem_Click(object sender, System.EventArgs e)
     {
         new OptionsForm().ShowDialog(this);
     }
 
-    private void menuItem6_Click(object sender, System.EventArgs e)
+    private void exitMenuItem_Click(object sender, System.EventArgs e)
     {
         Close();
     }
 
-    private void toolButton2_Click(object sender, System.EventArgs e)
+    private void itemsButton_Click(object sender, System.EventArgs e)
     {
         ItemPickerForm picker = new ItemPickerForm();
         picker.ShowDialog(this);
@@ -242,7 +242,7 @@ public sealed partial class MainForm : BaseForm
         }
     }
 
-    private void toolButton3_Click(object sender, System.EventArgs e)
+    private void reportButton_Click(object sender, System.EventArgs e)
     {
         ReportOptionsForm options = new ReportOptionsForm();
         options.ShowDialog(this);
