@@ -8,282 +8,282 @@ partial class OptionsForm
     /// </summary>
     private void InitializeComponent()
     {
-        this.label1 = new TextLabel();
-        this.label2 = new TextLabel();
-        this.label3 = new TextLabel();
-        this.label4 = new TextLabel();
-        this.label5 = new TextLabel();
-        this.label6 = new TextLabel();
-        this.textBox1 = new StyledTextBox();
-        this.button3 = new PlainButton();
-        this.groupBox1 = new System.Windows.Forms.GroupBox();
-        this.label7 = new TextLabel();
-        this.label8 = new TextLabel();
-        this.label9 = new TextLabel();
-        this.label10 = new TextLabel();
-        this.label11 = new TextLabel();
-        this.label12 = new TextLabel();
-        this.groupBox2 = new System.Windows.Forms.GroupBox();
-        this.label13 = new TextLabel();
-        this.label14 = new TextLabel();
-        this.label15 = new TextLabel();
-        this.label16 = new TextLabel();
-        this.label17 = new TextLabel();
-        this.label18 = new TextLabel();
-        this.button1 = new PlainButton();
-        this.button2 = new PlainButton();
-        this.groupBox1.SuspendLayout();
-        this.groupBox2.SuspendLayout();
+        this.applicationLabel = new TextLabel();
+        this.applicationValueLabel = new TextLabel();
+        this.versionLabel = new TextLabel();
+        this.versionValueLabel = new TextLabel();
+        this.titleLabel = new TextLabel();
+        this.separatorLabel = new TextLabel();
+        this.titleTextBox = new StyledTextBox();
+        this.resetButton = new PlainButton();
+        this.serverGroupBox = new System.Windows.Forms.GroupBox();
+        this.serverNameLabel = new TextLabel();
+        this.serverNameValueLabel = new TextLabel();
+        this.authenticationLabel = new TextLabel();
+        this.authenticationValueLabel = new TextLabel();
+        this.userNameLabel = new TextLabel();
+        this.userNameValueLabel = new TextLabel();
+        this.sessionGroupBox = new System.Windows.Forms.GroupBox();
+        this.databaseLabel = new TextLabel();
+        this.databaseValueLabel = new TextLabel();
+        this.statusLabel = new TextLabel();
+        this.statusValueLabel = new TextLabel();
+        this.windowSizeLabel = new TextLabel();
+        this.windowSizeValueLabel = new TextLabel();
+        this.okButton = new PlainButton();
+        this.cancelButton = new PlainButton();
+        this.serverGroupBox.SuspendLayout();
+        this.sessionGroupBox.SuspendLayout();
         this.SuspendLayout();
         // 
-        // label1
+        // applicationLabel
         // 
-        this.label1.AutoSize = true;
-        this.label1.Location = new System.Drawing.Point(12, 15);
-        this.label1.Name = "label1";
-        this.label1.Size = new System.Drawing.Size(59, 13);
-        this.label1.TabIndex = 0;
-        this.label1.Text = "Application";
+        this.applicationLabel.AutoSize = true;
+        this.applicationLabel.Location = new System.Drawing.Point(12, 15);
+        this.applicationLabel.Name = "applicationLabel";
+        this.applicationLabel.Size = new System.Drawing.Size(59, 13);
+        this.applicationLabel.TabIndex = 0;
+        this.applicationLabel.Text = "Application";
         // 
-        // label2
+        // applicationValueLabel
         // 
-        this.label2.AutoSize = true;
-        this.label2.Location = new System.Drawing.Point(110, 15);
-        this.label2.Name = "label2";
-        this.label2.Size = new System.Drawing.Size(0, 13);
-        this.label2.TabIndex = 1;
+        this.applicationValueLabel.AutoSize = true;
+        this.applicationValueLabel.Location = new System.Drawing.Point(110, 15);
+        this.applicationValueLabel.Name = "applicationValueLabel";
+        this.applicationValueLabel.Size = new System.Drawing.Size(0, 13);
+        this.applicationValueLabel.TabIndex = 1;
         // 
-        // label3
+        // versionLabel
         // 
-        this.label3.AutoSize = true;
-        this.label3.Location = new System.Drawing.Point(12, 38);
-        this.label3.Name = "label3";
-        this.label3.Size = new System.Drawing.Size(42, 13);
-        this.label3.TabIndex = 2;
-        this.label3.Text = "Version";
+        this.versionLabel.AutoSize = true;
+        this.versionLabel.Location = new System.Drawing.Point(12, 38);
+        this.versionLabel.Name = "versionLabel";
+        this.versionLabel.Size = new System.Drawing.Size(42, 13);
+        this.versionLabel.TabIndex = 2;
+        this.versionLabel.Text = "Version";
         // 
-        // label4
+        // versionValueLabel
         // 
-        this.label4.AutoSize = true;
-        this.label4.Location = new System.Drawing.Point(110, 38);
-        this.label4.Name = "label4";
-        this.label4.Size = new System.Drawing.Size(0, 13);
-        this.label4.TabIndex = 3;
+        this.versionValueLabel.AutoSize = true;
+        this.versionValueLabel.Location = new System.Drawing.Point(110, 38);
+        this.versionValueLabel.Name = "versionValueLabel";
+        this.versionValueLabel.Size = new System.Drawing.Size(0, 13);
+        this.versionValueLabel.TabIndex = 3;
         // 
-        // label5
+        // titleLabel
         // 
-        this.label5.AutoSize = true;
-        this.label5.Location = new System.Drawing.Point(12, 64);
-        this.label5.Name = "label5";
-        this.label5.Size = new System.Drawing.Size(27, 13);
-        this.label5.TabIndex = 4;
-        this.label5.Text = "Title";
+        this.titleLabel.AutoSize = true;
+        this.titleLabel.Location = new System.Drawing.Point(12, 64);
+        this.titleLabel.Name = "titleLabel";
+        this.titleLabel.Size = new System.Drawing.Size(27, 13);
+        this.titleLabel.TabIndex = 4;
+        this.titleLabel.Text = "Title";
         // 
-        // textBox1
+        // titleTextBox
         // 
-        this.textBox1.Location = new System.Drawing.Point(110, 60);
-        this.textBox1.Name = "textBox1";
-        this.textBox1.Size = new System.Drawing.Size(230, 23);
-        this.textBox1.TabIndex = 5;
+        this.titleTextBox.Location = new System.Drawing.Point(110, 60);
+        this.titleTextBox.Name = "titleTextBox";
+        this.titleTextBox.Size = new System.Drawing.Size(230, 23);
+        this.titleTextBox.TabIndex = 5;
         // 
-        // button3
+        // resetButton
         // 
-        this.button3.Location = new System.Drawing.Point(346, 60);
-        this.button3.Name = "button3";
-        this.button3.Size = new System.Drawing.Size(75, 23);
-        this.button3.TabIndex = 6;
-        this.button3.Text = "&Reset";
-        this.button3.UseVisualStyleBackColor = true;
-        this.button3.Click += new System.EventHandler(this.button3_Click);
+        this.resetButton.Location = new System.Drawing.Point(346, 60);
+        this.resetButton.Name = "resetButton";
+        this.resetButton.Size = new System.Drawing.Size(75, 23);
+        this.resetButton.TabIndex = 6;
+        this.resetButton.Text = "&Reset";
+        this.resetButton.UseVisualStyleBackColor = true;
+        this.resetButton.Click += new System.EventHandler(this.resetButton_Click);
         // 
-        // groupBox1
+        // serverGroupBox
         // 
-        this.groupBox1.Controls.Add(this.label7);
-        this.groupBox1.Controls.Add(this.label8);
-        this.groupBox1.Controls.Add(this.label9);
-        this.groupBox1.Controls.Add(this.label10);
-        this.groupBox1.Controls.Add(this.label11);
-        this.groupBox1.Controls.Add(this.label12);
-        this.groupBox1.Location = new System.Drawing.Point(12, 94);
-        this.groupBox1.Name = "groupBox1";
-        this.groupBox1.Size = new System.Drawing.Size(409, 92);
-        this.groupBox1.TabIndex = 7;
-        this.groupBox1.TabStop = false;
-        this.groupBox1.Text = "Server";
+        this.serverGroupBox.Controls.Add(this.serverNameLabel);
+        this.serverGroupBox.Controls.Add(this.serverNameValueLabel);
+        this.serverGroupBox.Controls.Add(this.authenticationLabel);
+        this.serverGroupBox.Controls.Add(this.authenticationValueLabel);
+        this.serverGroupBox.Controls.Add(this.userNameLabel);
+        this.serverGroupBox.Controls.Add(this.userNameValueLabel);
+        this.serverGroupBox.Location = new System.Drawing.Point(12, 94);
+        this.serverGroupBox.Name = "serverGroupBox";
+        this.serverGroupBox.Size = new System.Drawing.Size(409, 92);
+        this.serverGroupBox.TabIndex = 7;
+        this.serverGroupBox.TabStop = false;
+        this.serverGroupBox.Text = "Server";
         // 
-        // label7
+        // serverNameLabel
         // 
-        this.label7.AutoSize = true;
-        this.label7.Location = new System.Drawing.Point(10, 22);
-        this.label7.Name = "label7";
-        this.label7.Size = new System.Drawing.Size(80, 13);
-        this.label7.TabIndex = 8;
-        this.label7.Text = "Name";
+        this.serverNameLabel.AutoSize = true;
+        this.serverNameLabel.Location = new System.Drawing.Point(10, 22);
+        this.serverNameLabel.Name = "serverNameLabel";
+        this.serverNameLabel.Size = new System.Drawing.Size(80, 13);
+        this.serverNameLabel.TabIndex = 8;
+        this.serverNameLabel.Text = "Name";
         // 
-        // label8
+        // serverNameValueLabel
         // 
-        this.label8.AutoSize = true;
-        this.label8.Location = new System.Drawing.Point(98, 22);
-        this.label8.Name = "label8";
-        this.label8.Size = new System.Drawing.Size(0, 13);
-        this.label8.TabIndex = 9;
+        this.serverNameValueLabel.AutoSize = true;
+        this.serverNameValueLabel.Location = new System.Drawing.Point(98, 22);
+        this.serverNameValueLabel.Name = "serverNameValueLabel";
+        this.serverNameValueLabel.Size = new System.Drawing.Size(0, 13);
+        this.serverNameValueLabel.TabIndex = 9;
         // 
-        // label9
+        // authenticationLabel
         // 
-        this.label9.AutoSize = true;
-        this.label9.Location = new System.Drawing.Point(10, 44);
-        this.label9.Name = "label9";
-        this.label9.Size = new System.Drawing.Size(80, 13);
-        this.label9.TabIndex = 10;
-        this.label9.Text = "Authentication";
+        this.authenticationLabel.AutoSize = true;
+        this.authenticationLabel.Location = new System.Drawing.Point(10, 44);
+        this.authenticationLabel.Name = "authenticationLabel";
+        this.authenticationLabel.Size = new System.Drawing.Size(80, 13);
+        this.authenticationLabel.TabIndex = 10;
+        this.authenticationLabel.Text = "Authentication";
         // 
-        // label10
+        // authenticationValueLabel
         // 
-        this.label10.AutoSize = true;
-        this.label10.Location = new System.Drawing.Point(98, 44);
-        this.label10.Name = "label10";
-        this.label10.Size = new System.Drawing.Size(0, 13);
-        this.label10.TabIndex = 11;
+        this.authenticationValueLabel.AutoSize = true;
+        this.authenticationValueLabel.Location = new System.Drawing.Point(98, 44);
+        this.authenticationValueLabel.Name = "authenticationValueLabel";
+        this.authenticationValueLabel.Size = new System.Drawing.Size(0, 13);
+        this.authenticationValueLabel.TabIndex = 11;
         // 
-        // label11
+        // userNameLabel
         // 
-        this.label11.AutoSize = true;
-        this.label11.Location = new System.Drawing.Point(10, 66);
-        this.label11.Name = "label11";
-        this.label11.Size = new System.Drawing.Size(80, 13);
-        this.label11.TabIndex = 12;
-        this.label11.Text = "User name";
+        this.userNameLabel.AutoSize = true;
+        this.userNameLabel.Location = new System.Drawing.Point(10, 66);
+        this.userNameLabel.Name = "userNameLabel";
+        this.userNameLabel.Size = new System.Drawing.Size(80, 13);
+        this.userNameLabel.TabIndex = 12;
+        this.userNameLabel.Text = "User name";
         // 
-        // label12
+        // userNameValueLabel
         // 
-        this.label12.AutoSize = true;
-        this.label12.Location = new System.Drawing.Point(98, 66);
-        this.label12.Name = "label12";
-        this.label12.Size = new System.Drawing.Size(0, 13);
-        this.label12.TabIndex = 13;
+        this.userNameValueLabel.AutoSize = true;
+        this.userNameValueLabel.Location = new System.Drawing.Point(98, 66);
+        this.userNameValueLabel.Name = "userNameValueLabel";
+        this.userNameValueLabel.Size = new System.Drawing.Size(0, 13);
+        this.userNameValueLabel.TabIndex = 13;
         // 
-        // groupBox2
+        // sessionGroupBox
         // 
-        this.groupBox2.Controls.Add(this.label13);
-        this.groupBox2.Controls.Add(this.label14);
-        this.groupBox2.Controls.Add(this.label15);
-        this.groupBox2.Controls.Add(this.label16);
-        this.groupBox2.Controls.Add(this.label17);
-        this.groupBox2.Controls.Add(this.label18);
-        this.groupBox2.Location = new System.Drawing.Point(12, 194);
-        this.groupBox2.Name = "groupBox2";
-        this.groupBox2.Size = new System.Drawing.Size(409, 92);
-        this.groupBox2.TabIndex = 14;
-        this.groupBox2.TabStop = false;
-        this.groupBox2.Text = "Session";
+        this.sessionGroupBox.Controls.Add(this.databaseLabel);
+        this.sessionGroupBox.Controls.Add(this.databaseValueLabel);
+        this.sessionGroupBox.Controls.Add(this.statusLabel);
+        this.sessionGroupBox.Controls.Add(this.statusValueLabel);
+        this.sessionGroupBox.Controls.Add(this.windowSizeLabel);
+        this.sessionGroupBox.Controls.Add(this.windowSizeValueLabel);
+        this.sessionGroupBox.Location = new System.Drawing.Point(12, 194);
+        this.sessionGroupBox.Name = "sessionGroupBox";
+        this.sessionGroupBox.Size = new System.Drawing.Size(409, 92);
+        this.sessionGroupBox.TabIndex = 14;
+        this.sessionGroupBox.TabStop = false;
+        this.sessionGroupBox.Text = "Session";
         // 
-        // label13
+        // databaseLabel
         // 
-        this.label13.AutoSize = true;
-        this.label13.Location = new System.Drawing.Point(10, 22);
-        this.label13.Name = "label13";
-        this.label13.Size = new System.Drawing.Size(80, 13);
-        this.label13.TabIndex = 15;
-        this.label13.Text = "Database";
+        this.databaseLabel.AutoSize = true;
+        this.databaseLabel.Location = new System.Drawing.Point(10, 22);
+        this.databaseLabel.Name = "databaseLabel";
+        this.databaseLabel.Size = new System.Drawing.Size(80, 13);
+        this.databaseLabel.TabIndex = 15;
+        this.databaseLabel.Text = "Database";
         // 
-        // label14
+        // databaseValueLabel
         // 
-        this.label14.AutoSize = true;
-        this.label14.Location = new System.Drawing.Point(98, 22);
-        this.label14.Name = "label14";
-        this.label14.Size = new System.Drawing.Size(0, 13);
-        this.label14.TabIndex = 16;
+        this.databaseValueLabel.AutoSize = true;
+        this.databaseValueLabel.Location = new System.Drawing.Point(98, 22);
+        this.databaseValueLabel.Name = "databaseValueLabel";
+        this.databaseValueLabel.Size = new System.Drawing.Size(0, 13);
+        this.databaseValueLabel.TabIndex = 16;
         // 
-        // label15
+        // statusLabel
         // 
-        this.label15.AutoSize = true;
-        this.label15.Location = new System.Drawing.Point(10, 44);
-        this.label15.Name = "label15";
-        this.label15.Size = new System.Drawing.Size(80, 13);
-        this.label15.TabIndex = 17;
-        this.label15.Text = "Status";
+        this.statusLabel.AutoSize = true;
+        this.statusLabel.Location = new System.Drawing.Point(10, 44);
+        this.statusLabel.Name = "statusLabel";
+        this.statusLabel.Size = new System.Drawing.Size(80, 13);
+        this.statusLabel.TabIndex = 17;
+        this.statusLabel.Text = "Status";
         // 
-        // label16
+        // statusValueLabel
         // 
-        this.label16.AutoSize = true;
-        this.label16.Location = new System.Drawing.Point(98, 44);
-        this.label16.Name = "label16";
-        this.label16.Size = new System.Drawing.Size(0, 13);
-        this.label16.TabIndex = 18;
+        this.statusValueLabel.AutoSize = true;
+        this.statusValueLabel.Location = new System.Drawing.Point(98, 44);
+        this.statusValueLabel.Name = "statusValueLabel";
+        this.statusValueLabel.Size = new System.Drawing.Size(0, 13);
+        this.statusValueLabel.TabIndex = 18;
         // 
-        // label17
+        // windowSizeLabel
         // 
-        this.label17.AutoSize = true;
-        this.label17.Location = new System.Drawing.Point(10, 66);
-        this.label17.Name = "label17";
-        this.label17.Size = new System.Drawing.Size(80, 13);
-        this.label17.TabIndex = 19;
-        this.label17.Text = "Window size";
+        this.windowSizeLabel.AutoSize = true;
+        this.windowSizeLabel.Location = new System.Drawing.Point(10, 66);
+        this.windowSizeLabel.Name = "windowSizeLabel";
+        this.windowSizeLabel.Size = new System.Drawing.Size(80, 13);
+        this.windowSizeLabel.TabIndex = 19;
+        this.windowSizeLabel.Text = "Window size";
         // 
-        // label18
+        // windowSizeValueLabel
         // 
-        this.label18.AutoSize = true;
-        this.label18.Location = new System.Drawing.Point(98, 66);
-        this.label18.Name = "label18";
-        this.label18.Size = new System.Drawing.Size(0, 13);
-        this.label18.TabIndex = 20;
+        this.windowSizeValueLabel.AutoSize = true;
+        this.windowSizeValueLabel.Location = new System.Drawing.Point(98, 66);
+        this.windowSizeValueLabel.Name = "windowSizeValueLabel";
+        this.windowSizeValueLabel.Size = new System.Drawing.Size(0, 13);
+        this.windowSizeValueLabel.TabIndex = 20;
         // 
-        // label6
+        // separatorLabel
         // 
-        this.label6.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-        this.label6.Location = new System.Drawing.Point(12, 296);
-        this.label6.Name = "label6";
-        this.label6.Size = new System.Drawing.Size(409, 2);
-        this.label6.TabIndex = 21;
+        this.separatorLabel.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+        this.separatorLabel.Location = new System.Drawing.Point(12, 296);
+        this.separatorLabel.Name = "separatorLabel";
+        this.separatorLabel.Size = new System.Drawing.Size(409, 2);
+        this.separatorLabel.TabIndex = 21;
         // 
-        // button1
+        // okButton
         // 
-        this.button1.Location = new System.Drawing.Point(265, 307);
-        this.button1.Name = "button1";
-        this.button1.Size = new System.Drawing.Size(75, 23);
-        this.button1.TabIndex = 22;
-        this.button1.Text = "OK";
-        this.button1.UseVisualStyleBackColor = true;
-        this.button1.Click += new System.EventHandler(this.button1_Click);
+        this.okButton.Location = new System.Drawing.Point(265, 307);
+        this.okButton.Name = "okButton";
+        this.okButton.Size = new System.Drawing.Size(75, 23);
+        this.okButton.TabIndex = 22;
+        this.okButton.Text = "OK";
+        this.okButton.UseVisualStyleBackColor = true;
+        this.okButton.Click += new System.EventHandler(this.okButton_Click);
         // 
-        // button2
+        // cancelButton
         // 
-        this.button2.Location = new System.Drawing.Point(346, 307);
-        this.button2.Name = "button2";
-        this.button2.Size = new System.Drawing.Size(75, 23);
-        this.button2.TabIndex = 23;
-        this.button2.Text = "Cancel";
-        this.button2.UseVisualStyleBackColor = true;
-        this.button2.Click += new System.EventHandler(this.button2_Click);
+        this.cancelButton.Location = new System.Drawing.Point(346, 307);
+        this.cancelButton.Name = "cancelButton";
+        this.cancelButton.Size = new System.Drawing.Size(75, 23);
+        this.cancelButton.TabIndex = 23;
+        this.cancelButton.Text = "Cancel";
+        this.cancelButton.UseVisualStyleBackColor = true;
+        this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
         // 
         // OptionsForm
         // 
-        this.AcceptButton = this.button1;
+        this.AcceptButton = this.okButton;
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-        this.CancelButton = this.button2;
+        this.CancelButton = this.cancelButton;
         this.ClientSize = new System.Drawing.Size(433, 342);
-        this.Controls.Add(this.button2);
-        this.Controls.Add(this.button1);
-        this.Controls.Add(this.label6);
-        this.Controls.Add(this.groupBox2);
-        this.Controls.Add(this.groupBox1);
-        this.Controls.Add(this.button3);
-        this.Controls.Add(this.textBox1);
-        this.Controls.Add(this.label5);
-        this.Controls.Add(this.label4);
-        this.Controls.Add(this.label3);
-        this.Controls.Add(this.label2);
-        this.Controls.Add(this.label1);
+        this.Controls.Add(this.cancelButton);
+        this.Controls.Add(this.okButton);
+        this.Controls.Add(this.separatorLabel);
+        this.Controls.Add(this.sessionGroupBox);
+        this.Controls.Add(this.serverGroupBox);
+        this.Controls.Add(this.resetButton);
+        this.Controls.Add(this.titleTextBox);
+        this.Controls.Add(this.titleLabel);
+        this.Controls.Add(this.versionValueLabel);
+        this.Controls.Add(this.versionLabel);
+        this.Controls.Add(this.applicationValueLabel);
+        this.Controls.Add(this.applicationLabel);
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
         this.MaximizeBox = false;
         this.MinimizeBox = false;
         this.Name = "OptionsForm";
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         this.Text = "Options";
-        this.groupBox1.ResumeLayout(false);
-        this.groupBox1.PerformLayout();
-        this.groupBox2.ResumeLayout(false);
-        this.groupBox2.PerformLayout();
+        this.serverGroupBox.ResumeLayout(false);
+        this.serverGroupBox.PerformLayout();
+        this.sessionGroupBox.ResumeLayout(false);
+        this.sessionGroupBox.PerformLayout();
         this.ResumeLayout(false);
         this.PerformLayout();
     }

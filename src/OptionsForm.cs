@@ -3,32 +3,32 @@ public sealed partial class OptionsForm : BaseForm
     /// <summary>
     /// LoadOptions runs after InitializeComponent, so the controls it fills already exist.
     /// </summary>
-    private string optionValue;
+    private string loadedTitle;
     private System.ComponentModel.IContainer components;
-    private PlainButton button1;
-    private PlainButton button2;
-    private TextLabel label1;
-    private PlainButton button3;
-    private TextLabel label2;
-    private StyledTextBox textBox1;
-    private TextLabel label3;
-    private TextLabel label4;
-    private TextLabel label5;
-    private TextLabel label6;
-    private System.Windows.Forms.GroupBox groupBox1;
-    private TextLabel label7;
-    private TextLabel label8;
-    private TextLabel label9;
-    private TextLabel label10;
-    private TextLabel label11;
-    private TextLabel label12;
-    private System.Windows.Forms.GroupBox groupBox2;
-    private TextLabel label13;
-    private TextLabel label14;
-    private TextLabel label15;
-    private TextLabel label16;
-    private TextLabel label17;
-    private TextLabel label18;
+    private PlainButton okButton;
+    private PlainButton cancelButton;
+    private TextLabel applicationLabel;
+    private PlainButton resetButton;
+    private TextLabel applicationValueLabel;
+    private StyledTextBox titleTextBox;
+    private TextLabel versionLabel;
+    private TextLabel versionValueLabel;
+    private TextLabel titleLabel;
+    private TextLabel separatorLabel;
+    private System.Windows.Forms.GroupBox serverGroupBox;
+    private TextLabel serverNameLabel;
+    private TextLabel serverNameValueLabel;
+    private TextLabel authenticationLabel;
+    private TextLabel authenticationValueLabel;
+    private TextLabel userNameLabel;
+    private TextLabel userNameValueLabel;
+    private System.Windows.Forms.GroupBox sessionGroupBox;
+    private TextLabel databaseLabel;
+    private TextLabel databaseValueLabel;
+    private TextLabel statusLabel;
+    private TextLabel statusValueLabel;
+    private TextLabel windowSizeLabel;
+    private TextLabel windowSizeValueLabel;
 
     public OptionsForm()
     {
@@ -39,29 +39,29 @@ public sealed partial class OptionsForm : BaseForm
 
     /// <summary>
     /// Fills the dialog from the current settings and connection. The title it shows is kept in
-    /// optionValue.
+    /// loadedTitle.
     /// </summary>
     private void LoadOptions()
     {
-        label2.Text = ServerSettings.GetAppLabel();
-        label4.Text = typeof(OptionsForm).Assembly.GetName().Version.ToString();
-        optionValue = ServerSettings.GetTitle();
-        textBox1.Text = optionValue;
-        label8.Text = ServerSettings.GetServerName();
-        label10.Text = ServerSettings.GetAuthenticationMode() == 0 ? "Windows Authentication" : "SQL Server Authentication";
-        label12.Text = ServerSettings.GetUserName();
-        label14.Text = ServerSettings.GetDatabaseName();
-        label16.Text = ConnectionState.IsConnected() ? "Connected" : "Not connected";
-        label18.Text = ServerSettings.GetServerFormWidth() + " x " + ServerSettings.GetServerFormHeight();
+        applicationValueLabel.Text = ServerSettings.GetAppLabel();
+        versionValueLabel.Text = typeof(OptionsForm).Assembly.GetName().Version.ToString();
+        loadedTitle = ServerSettings.GetTitle();
+        titleTextBox.Text = loadedTitle;
+        serverNameValueLabel.Text = ServerSettings.GetServerName();
+        authenticationValueLabel.Text = ServerSettings.GetAuthenticationMode() == 0 ? "Windows Authentication" : "SQL Server Authentication";
+        userNameValueLabel.Text = ServerSettings.GetUserName();
+        databaseValueLabel.Text = ServerSettings.GetDatabaseName();
+        statusValueLabel.Text = ConnectionState.IsConnected() ? "Connected" : "Not connected";
+        windowSizeValueLabel.Text = ServerSettings.GetServerFormWidth() + " x " + ServerSettings.GetServerFormHeight();
     }
 
-    private void button1_Click(object sender, System.EventArgs e)
+    private void okButton_Click(object sender, System.EventArgs e)
     {
-        ServerSettings.SetTitle(textBox1.Text);
+        ServerSettings.SetTitle(titleTextBox.Text);
         Close();
     }
 
-    private void button2_Click(object sender, System.EventArgs e)
+    private void cancelButton_Click(object sender, System.EventArgs e)
     {
         Close();
     }
@@ -69,9 +69,9 @@ public sealed partial class OptionsForm : BaseForm
     /// <summary>
     /// Brings back the title LoadOptions showed.
     /// </summary>
-    private void button3_Click(object sender, System.EventArgs e)
+    private void resetButton_Click(object sender, System.EventArgs e)
     {
-        textBox1.Text = optionValue;
+        titleTextBox.Text = loadedTitle;
     }
 
     protected override void Dispose(bool disposing)
