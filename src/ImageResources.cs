@@ -14,7 +14,7 @@ internal sealed class ImageResources {
 	}
 
 	internal static ResourceManager GetResourceManager() {
-		if(object.ReferenceEquals(resourceManager, (object)null)) {
+		if(object.ReferenceEquals(resourceManager, null)) {
 			ResourceManager manager = new ResourceManager(StringResolver.GetString(-1066111459), typeof(ImageResources).Assembly);
 			resourceManager = manager;
 		}
