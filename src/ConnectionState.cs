@@ -78,15 +78,7 @@ public static class ConnectionState
     /// </summary>
     public static DataSet ExecuteScript(string query, string folderName, DateTime startDate, DateTime endDate)
     {
-        return RunScript(query, new SqlParameter("@FolderName", folderName), new SqlParameter("@StartDate", startDate), new SqlParameter("@EndDate", endDate));
-    }
-
-    /// <summary>
-    /// Runs a script and returns its result sets.
-    /// </summary>
-    public static DataSet ExecuteScript(string query)
-    {
-        return RunScript(query);
+        return ExecuteScript(query, new SqlParameter("@FolderName", folderName), new SqlParameter("@StartDate", startDate), new SqlParameter("@EndDate", endDate));
     }
 
     /// <summary>
@@ -140,9 +132,9 @@ public static class ConnectionState
     }
 
     /// <summary>
-    /// The result sets of the script; none when it fails.
+    /// Runs a script with the given parameters and returns its result sets; none when it fails.
     /// </summary>
-    private static DataSet RunScript(string query, params SqlParameter[] parameters)
+    public static DataSet ExecuteScript(string query, params SqlParameter[] parameters)
     {
         DataSet result = new DataSet();
         try
